@@ -1,0 +1,150 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using WhiteCapture.Common;
+using WhiteCapture.WcMain.View;
+
+namespace WhiteCapture.WcMain.ViewModel
+{
+    public class PicBoxFullMan
+    {
+        private static string mCaptureID = string.Empty;
+
+        WhiteCaptureMainView view;
+        MainViewMan vwMan;
+        PictureBox picbox;
+        Panel pnl;
+        MenuStrip menu;
+        SplitContainMan splitc;
+
+        public PicBoxFullMan()
+        {
+            view = WhiteCaptureMainView.View;
+            vwMan = new MainViewMan();
+            splitc = new SplitContainMan();
+
+            picbox = view.picDispFull;
+            pnl = view.pnlOpe;
+            menu = view.menuStripMain;
+        }
+
+        public bool DispImageFile(string pCaptureID)
+        {
+            var rtnValue = true;
+
+            mCaptureID = pCaptureID;
+            DispImage(true);
+
+            if (mCaptureID == string.Empty)
+            {
+                mCaptureID = ComInit.GetMainLastCapID();
+            }
+            string path = ComFnc.MakeImgPath(mCaptureID);
+
+            if (System.IO.File.Exists(path))
+            {
+                ComGlobal.gImage = ComFnc.CreateImage(path);
+                DrawImage(ComGlobal.gImage);
+            }
+            else
+            {
+                rtnValue = false;
+            }
+
+            return rtnValue;
+        }
+
+        public void DrawImage(Image pImage)
+        {
+            Bitmap bitmap1 = null;
+
+            bitmap1 = new Bitmap(pImage.Width, pImage.Height);
+            Graphics g1 = Graphics.FromImage(bitmap1);
+            g1.DrawImage(pImage, 0, 0, pImage.Width, pImage.Height);
+            g1.Dispose();
+
+            // 画像が表示されるにWindowフィット
+            var mMan = new MainViewMan();
+            int addHeight = mMan.GetHeight() - vwMan.GetClientSizeHeight() + pnl.Height + menu.Height;
+            if (mMan.GetHeight() < (addHeight + bitmap1.Height))
+            {
+                mMan.SetHeight(addHeight + bitmap1.Height);
+            }
+            if (mMan.GetWidth() < bitmap1.Width)
+            {
+                mMan.SetWidth(bitmap1.Width);
+            }
+            picbox.Image = bitmap1;
+        }
+
+        public void DisplayImageFile()
+        {
+            DispImageFile(mCaptureID);
+        }
+
+        public void ViewLastImageFile()
+        {
+            var captureID = ComInit.GetMainLastCapID();
+            // ID存在チェック
+            var TblCap = new TblCapture();
+            if (TblCap.Query_ExistID(captureID))
+            {
+                DispImageFile(captureID);
+            }
+            else
+            {
+                var recCount = TblCap.GetRecCount();
+                if (recCount > 0)
+                {
+                    captureID = TblCap.Query_GetLastCaptureID();
+                    DispImageFile(captureID);
+                }
+            }
+        }
+
+        public void DispImage(bool pOn)
+        {
+            picbox.Visible = pOn;
+        }
+
+        public void ResetImage()
+        {
+            picbox.Image = null;
+        }
+
+        public int GetPictureHeight()
+        {
+            int pictureHeight = splitc.GetTop() + picbox.Image.Height + pnl.Height;
+
+            if (pictureHeight > new MainViewMan().GetHeight())
+            {
+                return pictureHeight;
+            }
+            else
+            {
+                return new MainViewMan().GetHeight();
+            }
+        }
+
+        public int GetPictureWidth()
+        {
+            int width = new MainViewMan().GetWidth();
+            if (picbox.Image.Width < width)
+            {
+                width = picbox.Image.Width;
+            }
+
+            return width;
+        }
+
+        public string GetCaptureID()
+        {
+            return mCaptureID;
+        }
+
+        public bool IsHaveCaptureID(string pCaptureID)
+        {
+            return mCaptureID.Equals(pCaptureID);
+        }
+    }
+}

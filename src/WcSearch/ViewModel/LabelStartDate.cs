@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+using WhiteCapture.Common;
+using WhiteCapture.Common.ViewModel;
+using WhiteCapture.WcSearch.View;
+
+
+
+
+
+namespace WhiteCapture.WcSearch.ViewModel
+{
+    public class LabelStartDate : LabelBase {
+        public LabelStartDate() : base(WcSearchView.View.label_StartDate) { }
+    }
+}

@@ -1,0 +1,13 @@
+using WhiteCapture.Common.ViewModel;
+using WhiteCapture.WcSet.ViewModel;
+
+namespace WhiteCapture.WcSet.ViewModel
+{
+    public class CheckBoxChkLineHorD : CheckBoxBase
+    {
+        public CheckBoxChkLineHorD()
+            : base(View.WcSetView.View.checkBox_LineHorD)
+        {
+        }
+    }
+}

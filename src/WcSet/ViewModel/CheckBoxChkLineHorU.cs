@@ -1,0 +1,13 @@
+using WhiteCapture.Common.ViewModel;
+using WhiteCapture.WcSet.ViewModel;
+
+namespace WhiteCapture.WcSet.ViewModel
+{
+    public class CheckBoxChkLineHorU : CheckBoxBase
+    {
+        public CheckBoxChkLineHorU()
+            : base(View.WcSetView.View.checkBox_LineHorU)
+        {
+        }
+    }
+}

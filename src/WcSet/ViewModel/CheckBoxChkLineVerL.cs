@@ -1,0 +1,11 @@
+using WhiteCapture.Common.ViewModel;
+namespace WhiteCapture.WcSet.ViewModel
+{
+    public class CheckBoxChkLineVerL : CheckBoxBase
+    {
+        public CheckBoxChkLineVerL()
+            : base(View.WcSetView.View.checkBox_LineVerL)
+        {
+        }
+    }
+}

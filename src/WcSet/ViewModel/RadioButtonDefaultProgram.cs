@@ -1,0 +1,13 @@
+using WhiteCapture.Common.ViewModel;
+using WhiteCapture.WcSet.ViewModel;
+
+namespace WhiteCapture.WcSet.ViewModel
+{
+    public class RadioButtonDefaultProgram : RadioButtonBase
+    {
+        public RadioButtonDefaultProgram()
+            : base(View.WcSetView.View.radioButton_DefaultProgram)
+        {
+        }
+    }
+}
