@@ -10,8 +10,9 @@ namespace WhiteCapture.Common
         /// クエリ
         /// </summary>
         /// <param name="pSql">SQL</param>
+        /// <param name="pParams">パラメータ</param>
         /// <returns>結果テーブル</returns>
-        public static WcDtTbl ExecuteRetQuery(string pSql)
+        public static WcDtTbl ExecuteRetQuery(string pSql, params SQLiteParameter[] pParams)
         {
             SQLiteConnection cn = new SQLiteConnection();
             SQLiteCommand cmd = new SQLiteCommand();
@@ -26,6 +27,7 @@ namespace WhiteCapture.Common
                     //DB読込
                     cmd.Connection = cn;
                     cmd.CommandText = pSql;
+                    cmd.Parameters.AddRange(pParams);
                     ad.SelectCommand = cmd;
                     ad.Fill(dtTbl);
                 }
@@ -44,8 +46,9 @@ namespace WhiteCapture.Common
         /// クエリ以外のSQL実行
         /// </summary>
         /// <param name="pSql">SQL</param>
+        /// <param name="pParams">パラメータ</param>
         /// <returns>実行結果</returns>
-        public static bool ExecuteNonQuery(string pSql)
+        public static bool ExecuteNonQuery(string pSql, params SQLiteParameter[] pParams)
         {
             bool result = false;
 
@@ -67,6 +70,7 @@ namespace WhiteCapture.Common
                         cmd.Connection = cn;
                         cmd.Transaction = ts;
                         cmd.CommandText = pSql;
+                        cmd.Parameters.AddRange(pParams);
                         cmd.ExecuteNonQuery();
                         ts.Commit();
                         result = true;

@@ -120,6 +120,7 @@ namespace WhiteCapture.WcMain.Model
 		}
 		public	void	Form_Shown()
 		{
+			mDispMan.Init();
 		}
 		public	void	Form_Activated()
 		{

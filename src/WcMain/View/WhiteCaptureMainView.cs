@@ -14,8 +14,6 @@ using System.Windows.Forms;
 
 using WhiteCapture.WcMain.ViewModel;
 using WhiteCapture.WcMain.Model;
-using WhiteCapture.Common.Control;
-using WhiteCapture.Common.Util;
 using WhiteCapture.Common.View;
 
 namespace WhiteCapture.WcMain.View
@@ -294,7 +292,7 @@ namespace WhiteCapture.WcMain.View
         {
             // Resize fires for every size change, including minimize, maximize and each step of a
             // drag, so the model's handler can run often.
-            model.Form_Resize();
+            model?.Form_Resize();
         }
 
         /// <summary>

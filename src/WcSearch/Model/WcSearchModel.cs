@@ -7,8 +7,6 @@ using WhiteCapture.Common.Model;
 
 using WhiteCapture.WcMain.View;
 using WhiteCapture.WcMain.ViewModel;
-using WhiteCapture.WcParent.View;
-using WhiteCapture.WcParent.ViewModel;
 using WhiteCapture.WcSearch.View;
 using WhiteCapture.WcSearch.ViewModel;
 
@@ -23,6 +21,7 @@ namespace WhiteCapture.WcSearch.Model
         PreEndYMD mPreEndYMD;
         DateYMD mDateYMD;
         SearchTitle mSearchTitle;
+        bool mIsLoading; //初期表示中は年月日コンボボックスの連動をしない
         #region "コンストラクタ"
         public WcSearchModel(WcSearchView pView) : base(pView) {
             mPreEndYMD = new PreEndYMD();
@@ -37,7 +36,9 @@ namespace WhiteCapture.WcSearch.Model
 
         #region "フォームイベント"
         public void Form_Load() {
+            mIsLoading = true;
             mDateYMD.Initial();
+            mIsLoading = false;
             mPreEndYMD.SetYMD(mDateYMD);
 
             SearchKind lSearchKind = new SearchKind();
@@ -82,27 +83,33 @@ namespace WhiteCapture.WcSearch.Model
         #region "年月日コンボボックス"
         //開始
         public void ComboBox_StartYear() {
+            if (mIsLoading) return;
             StartYear lStartYear = new StartYear();
             lStartYear.Exec(mPreEndYMD);
         }
         public void ComboBox_StartMonth() {
+            if (mIsLoading) return;
             StartMonth lStartMonth = new StartMonth();
             lStartMonth.Exec(mPreEndYMD);
         }
         public void ComboBox_StartDay() {
+            if (mIsLoading) return;
             StartDay lStartDay = new StartDay();
             lStartDay.Exec(mPreEndYMD);
         }
         //終了
         public void ComboBox_EndYear() {
+            if (mIsLoading) return;
             EndYear lEndYear = new EndYear();
             lEndYear.Exec(mPreEndYMD);
         }
         public void ComboBox_EndMonth() {
+            if (mIsLoading) return;
             EndMonth lEndMonth = new EndMonth();
             lEndMonth.Exec(mPreEndYMD);
         }
         public void ComboBox_EndDay() {
+            if (mIsLoading) return;
             EndDay lEndDay = new EndDay();
             lEndDay.Exec(mPreEndYMD);
         }

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using WhiteCapture.Common;
+using WhiteCapture.Common.ViewModel;
+
+namespace WhiteCapture.WcMain.ViewModel
+{
+    public class DtGdVwMonth : DtGdVwBase
+    {
+        public DtGdVwMonth(DataGridView pDtGdView) : base(pDtGdView)
+        {
+        }
+
+        public override void SetValue(Dictionary<string, object> pRecord)
+        {
+            Record modelRec = new Record();
+            modelRec.Year = (string)pRecord[Record._Year];
+            modelRec.Month = (string)pRecord[Record._Month];
+            modelRec.YearMonth = (string)pRecord[Record._YearMonth];
+            modelRec.Count = (string)pRecord[Record._Count];
+
+            mDtGdView.Rows.Add(
+                modelRec.Year
+                , modelRec.Month
+                , modelRec.YearMonth
+                , modelRec.Count
+                );
+        }
+
+        public override void SetFormat()
+        {
+            SetFormat(false);
+        }
+
+        /// <summary>
+        /// Table書式を設定
+        /// </summary>
+        public void SetFormat(bool pDispYear)
+        {
+            mDtGdView.Location = new Point(0, 0);
+            mDtGdView.RowHeadersVisible = false; // 先頭列の非表示
+            mDtGdView.ColumnHeadersVisible = true; // 先頭行の表示
+            mDtGdView.Name = "Month";
+            mDtGdView.MultiSelect = false;
+            mDtGdView.DefaultCellStyle.BackColor = Color.White;
+
+            //列
+            SetTextFormat(_Columns.N00_Year, _Header.N00_Year, _Width.N00_Year, pDispYear, DataGridViewContentAlignment.MiddleCenter);
+            SetTextFormat(_Columns.N01_Month, _Header.N01_Month, _Width.N01_Month, true, DataGridViewContentAlignment.MiddleCenter);
+            SetTextFormat(_Columns.N02_YearMonth, _Header.N02_YearMonth, _Width.N02_YearMonth, false, DataGridViewContentAlignment.MiddleCenter);
+            SetTextFormat(_Columns.N03_Count, _Header.N03_Count, _Width.N03_Count, true, DataGridViewContentAlignment.MiddleCenter);
+
+            // 文字位置-中央
+            mDtGdView.Columns[_Columns.N00_Year].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            mDtGdView.Columns[_Columns.N01_Month].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            mDtGdView.Columns[_Columns.N03_Count].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+
+            mDtGdView.Columns[_Columns.N00_Year].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            mDtGdView.Columns[_Columns.N01_Month].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            mDtGdView.Columns[_Columns.N03_Count].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+        }
+
+        /// <summary>
+        /// 今年の月
+        /// </summary>
+        public override void DataLoad()
+        {
+            DataLoad(DateTime.Now.Year, -1, false);
+        }
+
+        /// <summary>
+        /// 指定年のキャプチャがある月と件数（指定月、なければ先頭を選択）
+        /// </summary>
+        public void DataLoad(int pYear, int pMonth, bool pDispYear)
+        {
+            DataClear(pDispYear);
+
+            WcDtTbl tblData = new TblCapture().Query_GetMonthCount(pYear);
+
+            Dictionary<string, object> rec = new Dictionary<string, object>();
+            for (int row = 0; row < tblData.Rows.Count; row++)
+            {
+                rec.Clear();
+                string vYear = tblData.GetValStr(row, "Year");
+                string vMonth = tblData.GetValStr(row, "Month");
+
+                rec.Add(Record._Year, vYear);
+                rec.Add(Record._Month, vMonth);
+                rec.Add(Record._YearMonth, vYear + vMonth);
+                rec.Add(Record._Count, tblData.GetValStr(row, "CountMonth"));
+
+                SetValue(rec);
+            }
+
+            SetSelectedRow(GetAppointIdIndex(pYear.ToString("0000") + pMonth.ToString("00")));
+        }
+
+        /// <summary>
+        /// クリア処理
+        /// </summary>
+        public void DataClear(bool pDispYear)
+        {
+            ResetData();
+            SetFormat(pDispYear);
+        }
+
+        /// <summary>
+        /// 選択行の年月のリストを出力
+        /// </summary>
+        public override List<string> GetSelectedIdList()
+        {
+            List<string> vList = new List<string>();
+
+            for (int i = 0; i < mDtGdView.SelectedRows.Count; i++)
+            {
+                vList.Add(mDtGdView.SelectedRows[i].Cells[_Columns.N02_YearMonth].Value.ToString());
+            }
+
+            return vList;
+        }
+
+        /// <summary>
+        /// Appoint（年月）があったらそのインデックス、なければ0を出力
+        /// </summary>
+        public override int GetAppointIdIndex(string pAppointId)
+        {
+            for (int i = 0; i < mDtGdView.Rows.Count; i++)
+            {
+                if (pAppointId.Trim().Equals(mDtGdView.Rows[i].Cells[_Columns.N02_YearMonth].Value.ToString().Trim()))
+                {
+                    return i;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 列名
+        /// </summary>
+        public struct _Columns
+        {
+            public const string N00_Year = "Year";
+            public const string N01_Month = "Month";
+            public const string N02_YearMonth = "YearMonth";
+            public const string N03_Count = "Count";
+        }
+
+        /// <summary>
+        /// ヘッダ名
+        /// </summary>
+        public struct _Header
+        {
+            public const string N00_Year = "年";
+            public const string N01_Month = "月";
+            public const string N02_YearMonth = "年月";
+            public const string N03_Count = "数";
+        }
+
+        /// <summary>
+        /// 列幅
+        /// </summary>
+        public struct _Width
+        {
+            public const int N00_Year = 100;
+            public const int N01_Month = 100;
+            public const int N02_YearMonth = 0;
+            public const int N03_Count = 100;
+        }
+
+        public class Record
+        {
+            public const string _Year = "Year";
+            public const string _Month = "Month";
+            public const string _YearMonth = "YearMonth";
+            public const string _Count = "Count";
+
+            // フィールド
+            public string Year;
+            public string Month;
+            public string YearMonth;
+            public string Count;
+        }
+    }
+}
