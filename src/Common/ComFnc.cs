@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using WhiteCapture.Common.Model;
 
@@ -79,10 +80,14 @@ namespace WhiteCapture.Common
             Bitmap bitmap = new Bitmap(pX2 - pX1, pY2 - pY1);
             Point point = pView.PointToScreen(new Point(pX1, pY1));
 
-            // MonoのRegionは描画を切り抜くだけで切取枠の穴が透けないため、撮影の間は画面を隠す
+            // MonoのRegionは描画を切り抜くだけで切取枠の穴が透けないため、撮影の間は画面を隠し、下の画面が描き直されるのを待つ
             bool visible = pView.Visible;
             pView.Visible = false;
-            Application.DoEvents();
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.CopyFromScreen(point, Point.Empty, bitmap.Size);

@@ -30,6 +30,7 @@ namespace WhiteCapture.Common.ViewModel
             column.Name = pColumn;
             column.HeaderText = pHeader;
             column.Visible = pVisible;
+            column.ReadOnly = true;
             column.DefaultCellStyle.Alignment = pAlignment;
             if (pWidth > 0) column.Width = pWidth;
             mDtGdView.Columns.Add(column);
