@@ -34,7 +34,7 @@ namespace WhiteCapture.Tests
         }
 
         [Fact]
-        public void SearchByTitleListsTheMatchesAndKeepsTheSearch()
+        public void SearchByTitleListsTheMatchesCancelChangesNothing()
         {
             WhenShown<WcSearchView>(v =>
             {
@@ -49,6 +49,11 @@ namespace WhiteCapture.Tests
             Assert.Equal(new[] { mMarch, mToday }, ListedIds());
             Assert.Equal(ComInit.enuListStatus.SEARCH, ComInit.GetMainListStatus());
             Assert.Equal(ComInit.enuSearchKind.TITLE, ComInit.GetSearchKind());
+            Assert.Equal("会議", ComInit.GetSearchTitle());
+
+            WhenShown<WcSearchView>(v => { v.textBox_SearchTitle.Text = "メモ"; v.button_Cancel.PerformClick(); });
+            mView.ImgBtnSearch.PerformClick();
+            Assert.Equal(new[] { mMarch, mToday }, ListedIds());
             Assert.Equal("会議", ComInit.GetSearchTitle());
         }
 
