@@ -32,6 +32,8 @@ namespace WhiteCapture.Common
                     ad.Fill(dtTbl);
                 }
                 catch (Exception) {
+                    //行がない結果と区別できるよう、失敗は呼び出し元へ
+                    throw;
                 }
                 finally {
                     cn.Close();

@@ -102,6 +102,9 @@ namespace WhiteCapture.Tests
             Assert.True(mView.timerAutoCapture.Enabled);
             tick.Invoke(mView.timerAutoCapture, new object[] { EventArgs.Empty });
             Assert.Equal(0, new TblCapture().GetRecCount());
+            mView.Width += 40; // 線が長くなる
+            tick.Invoke(mView.timerAutoCapture, new object[] { EventArgs.Empty });
+            Assert.Equal(0, new TblCapture().GetRecCount());
 
             mUnder.BackColor = Color.Lime;
             Pump(() => false, 300);

@@ -34,7 +34,7 @@ namespace WhiteCapture.Tests
         }
 
         [Fact]
-        public void SearchByTitleListsTheMatchesCancelChangesNothing()
+        public void SearchByTitleListsTheMatchesCancelChangesNothingDeleteTakesTheImage()
         {
             WhenShown<WcSearchView>(v =>
             {
@@ -55,6 +55,11 @@ namespace WhiteCapture.Tests
             mView.ImgBtnSearch.PerformClick();
             Assert.Equal(new[] { mMarch, mToday }, ListedIds());
             Assert.Equal("会議", ComInit.GetSearchTitle());
+
+            ComInit.SetDispDeleteMsg(false);
+            PressKey(mView.dataGridViewMain, Keys.Delete);
+            Assert.Equal(new[] { mToday }, ListedIds());
+            Assert.False(ImgExists(mMarch));
         }
 
         [Fact]
@@ -80,6 +85,19 @@ namespace WhiteCapture.Tests
             Assert.Equal("03", endMonths[0]);
             Assert.Equal(new[] { mMarch, mNovember }, ListedIds());
             Assert.Equal(new DateTime(DateTime.Now.Year - 1, 11, 20), ComInit.GetSearchEndDate());
+
+            // その月にない日は月末日
+            WhenShown<WcSearchView>(v =>
+            {
+                v.comboBox_StartMonth.SelectedItem = "02";
+                v.comboBox_StartDay.SelectedItem = "31";
+                v.comboBox_EndDay.SelectedItem = "31";
+                v.button_Search.PerformClick();
+            });
+            mView.ImgBtnSearch.PerformClick();
+            Assert.Equal(new[] { mMarch, mNovember }, ListedIds());
+            Assert.Equal(new DateTime(DateTime.Now.Year - 1, 2, DateTime.DaysInMonth(DateTime.Now.Year - 1, 2)), ComInit.GetSearchStartDate());
+            Assert.Equal(new DateTime(DateTime.Now.Year - 1, 11, 30), ComInit.GetSearchEndDate());
         }
 
         [Fact]

@@ -123,6 +123,24 @@ namespace WhiteCapture.Tests
         }
 
         [Fact]
+        public void DeleteThatFailsSaysSoAndKeepsTheList()
+        {
+            mView.Menu_Year.PerformClick();
+            string mdb = Path.Combine(mWorkDir, "mdb");
+            Directory.Move(mdb, mdb + "_");
+            bool shown = false;
+            WhenShown(f => f.Text == "エラー", f => { shown = true; Directory.Move(mdb + "_", mdb); f.DialogResult = DialogResult.OK; });
+            AnswerMessageBox(DialogResult.Yes);
+
+            PressKey(Main, Keys.Delete);
+
+            Assert.True(Pump(() => shown));
+            Assert.True(Pump(() => !Application.OpenForms.Cast<Form>().Any(f => f.Text == "エラー")));
+            Assert.Equal(7, new TblCapture().GetRecCount());
+            Assert.Equal(2, Main.Rows.Count);
+        }
+
+        [Fact]
         public void SingleDeleteAsksFirstAndNoKeepsTheCapture()
         {
             mView.Menu_Today.PerformClick();

@@ -62,24 +62,36 @@ namespace WhiteCapture.WcMain.Model
                                 msgDlgDelete.Show();
                                 msgDlgDelete.SetTotalCount(wcDtTbl.Rows.Count.ToString());
 
-                                for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
+                                try
                                 {
-                                    msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
-                                    string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
-                                    model.Query_DeleteSingle(captureId);
-                                    string imgPath = ComFnc.MakeImgPath(captureId);
-                                    if (File.Exists(imgPath) == true)
+                                    for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
                                     {
-                                        File.Delete(imgPath);
+                                        msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
+                                        string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
+                                        model.Query_DeleteSingle(captureId);
+                                        string imgPath = ComFnc.MakeImgPath(captureId);
+                                        if (File.Exists(imgPath) == true)
+                                        {
+                                            File.Delete(imgPath);
+                                        }
+                                        DeleteTxtSingle(captureId);
                                     }
                                 }
-
-                                msgDlgDelete.Close();
+                                finally
+                                {
+                                    msgDlgDelete.Close();
+                                }
 
                             }).ContinueWith((task) =>
                             {
                                 ComFnc.CrossThread(view, () =>
                                 {
+                                    // 削除中にエラーが起きた時
+                                    if (task.IsFaulted)
+                                    {
+                                        CenterMsgBox.Show(view, "削除できませんでした。\n" + task.Exception.InnerException.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    }
+
                                     dgvYear.DataLoad();
 
                                     if (selIndex == 0)
@@ -132,24 +144,36 @@ namespace WhiteCapture.WcMain.Model
                                 msgDlgDelete.Show();
                                 msgDlgDelete.SetTotalCount(wcDtTbl.Rows.Count.ToString());
 
-                                for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
+                                try
                                 {
-                                    msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
-                                    string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
-                                    model.Query_DeleteSingle(captureId);
-                                    string imgPath = ComFnc.MakeImgPath(captureId);
-                                    if (File.Exists(imgPath) == true)
+                                    for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
                                     {
-                                        File.Delete(imgPath);
+                                        msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
+                                        string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
+                                        model.Query_DeleteSingle(captureId);
+                                        string imgPath = ComFnc.MakeImgPath(captureId);
+                                        if (File.Exists(imgPath) == true)
+                                        {
+                                            File.Delete(imgPath);
+                                        }
+                                        DeleteTxtSingle(captureId);
                                     }
                                 }
-
-                                msgDlgDelete.Close();
+                                finally
+                                {
+                                    msgDlgDelete.Close();
+                                }
 
                             }).ContinueWith((task) =>
                             {
                                 ComFnc.CrossThread(view, () =>
                                 {
+                                    // 削除中にエラーが起きた時
+                                    if (task.IsFaulted)
+                                    {
+                                        CenterMsgBox.Show(view, "削除できませんでした。\n" + task.Exception.InnerException.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    }
+
                                     dgvMonth.DataLoad(year, month, true);
 
                                     if (selIndex == 0)
@@ -203,24 +227,36 @@ namespace WhiteCapture.WcMain.Model
                                 msgDlgDelete.Show();
                                 msgDlgDelete.SetTotalCount(wcDtTbl.Rows.Count.ToString());
 
-                                for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
+                                try
                                 {
-                                    msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
-                                    string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
-                                    model.Query_DeleteSingle(captureId);
-                                    string imgPath = ComFnc.MakeImgPath(captureId);
-                                    if (File.Exists(imgPath) == true)
+                                    for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
                                     {
-                                        File.Delete(imgPath);
+                                        msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
+                                        string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
+                                        model.Query_DeleteSingle(captureId);
+                                        string imgPath = ComFnc.MakeImgPath(captureId);
+                                        if (File.Exists(imgPath) == true)
+                                        {
+                                            File.Delete(imgPath);
+                                        }
+                                        DeleteTxtSingle(captureId);
                                     }
                                 }
-
-                                msgDlgDelete.Close();
+                                finally
+                                {
+                                    msgDlgDelete.Close();
+                                }
 
                             }).ContinueWith((task) =>
                             {
                                 ComFnc.CrossThread(view, () =>
                                 {
+                                    // 削除中にエラーが起きた時
+                                    if (task.IsFaulted)
+                                    {
+                                        CenterMsgBox.Show(view, "削除できませんでした。\n" + task.Exception.InnerException.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    }
+
                                     dgvDay.DataLoad(year, month, -1, true);
 
                                     if (selIndex == 0)
@@ -285,6 +321,7 @@ namespace WhiteCapture.WcMain.Model
                                 {
                                     File.Delete(imgPath);
                                 }
+                                DeleteTxtSingle(captureId);
 
                                 // 一覧更新
                                 dgvToday.DataLoad(year, month, day, true);
@@ -334,6 +371,7 @@ namespace WhiteCapture.WcMain.Model
                             {
                                 File.Delete(imgPath);
                             }
+                            DeleteTxtSingle(captureId);
 
                             // 一覧更新
                             dgvToday.DataLoad(year, month, day, true);
@@ -380,6 +418,10 @@ namespace WhiteCapture.WcMain.Model
                                 // WCCaptureから削除
                                 new TblCapture().Query_DeleteSingle(captureId);
 
+                                // 画像と文字列ファイルの削除
+                                DeleteImgSingle(captureId);
+                                DeleteTxtSingle(captureId);
+
                                 // 検索結果の戻る情報スタックから情報取得して、また検索
                                 ComGlobal.BackInfo backInfo = ComGlobal.gStackBackInfo.Peek();
                                 WhiteCapture.WcSearch.Model.WcSearchModel.DispSearchResult(backInfo.SearchStartTime, backInfo.SearchEndTime, backInfo.SearchTitle);
@@ -407,6 +449,10 @@ namespace WhiteCapture.WcMain.Model
 
                             // WCCaptureから削除
                             new TblCapture().Query_DeleteSingle(captureId);
+
+                            // 画像と文字列ファイルの削除
+                            DeleteImgSingle(captureId);
+                            DeleteTxtSingle(captureId);
 
                             // 検索結果の戻る情報スタックから情報取得して、また検索
                             ComGlobal.BackInfo backInfo = ComGlobal.gStackBackInfo.Peek();
@@ -451,6 +497,7 @@ namespace WhiteCapture.WcMain.Model
                                     // 拡大表示をリセットする
                                     new PicBoxFullMan().ResetImage();
                                 }
+                                DeleteTxtSingle(captureId);
                             }
                         }
                         else
@@ -469,6 +516,7 @@ namespace WhiteCapture.WcMain.Model
                                 // 拡大表示をリセットする
                                 new PicBoxFullMan().ResetImage();
                             }
+                            DeleteTxtSingle(captureId);
                         }
                     }
                     break;

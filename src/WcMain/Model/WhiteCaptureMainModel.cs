@@ -385,6 +385,7 @@ namespace WhiteCapture.WcMain.Model
 			case ComInit.enuDispApp.MSPAINT :
 				Process	p = Process.Start( "mspaint", ComFnc.MakeImgPath( imageid ) );
 				p.WaitForExit();
+				p.Dispose();
 
 				ComFnc.BegUpdate( view );
 				mComPicFull.DispImageFile( imageid );
@@ -536,10 +537,10 @@ namespace WhiteCapture.WcMain.Model
 
 				switch ( pE.KeyCode ) {
 				case Keys.Left :
-					mMainViewMan.SizeWidth( 1 );
+					mMainViewMan.SizeWidth( -1 );
 					break;
 				case Keys.Right :
-					mMainViewMan.SizeWidth( -1 );
+					mMainViewMan.SizeWidth( 1 );
 					break;
 				case Keys.Up :
 					mMainViewMan.SizeHeight( -1 );

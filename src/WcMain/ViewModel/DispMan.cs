@@ -453,7 +453,7 @@ namespace WhiteCapture.WcMain.ViewModel
 			dtgdvwdSub.DataLoad(pYear, iMonth, -1, false);
 
 			// 表示幅調整
-			ShapeYear();
+			ShapeMonth();
 		}
 
 		/// <summary>
@@ -811,7 +811,8 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHU = null;
 				}
 				bmpNowHU = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 + menuHight + 2, w1 * 4, h1 + menuHight + 2 + 1);
-				if (bmpBefHU != null)
+				// 枠の大きさが変わって線の長さが違う時は比べない（以下の線も同じ）
+				if (bmpBefHU != null && bmpBefHU.Size == bmpNowHU.Size)
 				{
 					if (permitP == 0)
 					{
@@ -860,7 +861,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHM = null;
 				}
 				bmpNowHM = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 2 + menuHight + 2, w1 * 4, h1 * 2 + menuHight + 2 + 1);
-				if (bmpBefHM != null)
+				if (bmpBefHM != null && bmpBefHM.Size == bmpNowHM.Size)
 				{
 					if (permitP == 0)
 					{
@@ -909,7 +910,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHD = null;
 				}
 				bmpNowHD = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 3 + menuHight + 2, w1 * 4, h1 * 3 + menuHight + 2 + 1);
-				if (bmpBefHD != null)
+				if (bmpBefHD != null && bmpBefHD.Size == bmpNowHD.Size)
 				{
 					if (permitP == 0)
 					{
@@ -959,7 +960,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVL = null;
 				}
 				bmpNowVL = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1, menuHight + 2, w1 + 1, menuHight + 4 * h1 + 2);
-				if (bmpBefVL != null)
+				if (bmpBefVL != null && bmpBefVL.Size == bmpNowVL.Size)
 				{
 					if (permitP == 0)
 					{
@@ -1008,7 +1009,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVC = null;
 				}
 				bmpNowVC = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 2, menuHight + 2, w1 * 2 + 1, menuHight + 4 * h1 + 2);
-				if (bmpBefVC != null)
+				if (bmpBefVC != null && bmpBefVC.Size == bmpNowVC.Size)
 				{
 					if (permitP == 0)
 					{
@@ -1057,7 +1058,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVR = null;
 				}
 				bmpNowVR = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 3, menuHight + 2, w1 * 3 + 1, menuHight + 4 * h1 + 2);
-				if (bmpBefVR != null)
+				if (bmpBefVR != null && bmpBefVR.Size == bmpNowVR.Size)
 				{
 					if (permitP == 0)
 					{
@@ -1105,6 +1106,7 @@ namespace WhiteCapture.WcMain.ViewModel
 				DrawSolidAddRectangleAutoCapture(path);
 				mDiffFlag = false;
 			}
+			path.Dispose();
 		}
 
 		/// <summary>

@@ -64,6 +64,9 @@ namespace WhiteCapture.WcMain.ViewModel
 
             if (this.Enabled)
             {
+                // 前回の描画用画像を解放する
+                mBitmap?.Dispose();
+
                 if (mWorking)
                 {
                     mImgBtn = mImgWorking;

@@ -149,7 +149,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public void SizeWidth(int pSizeVal)
         {
-            view.Width -= pSizeVal;
+            view.Width += pSizeVal;
         }
     }
 }

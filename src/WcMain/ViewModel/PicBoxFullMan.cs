@@ -43,6 +43,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
             if (System.IO.File.Exists(path))
             {
+                ComGlobal.gImage?.Dispose();
                 ComGlobal.gImage = ComFnc.CreateImage(path);
                 DrawImage(ComGlobal.gImage);
             }
@@ -74,7 +75,9 @@ namespace WhiteCapture.WcMain.ViewModel
             {
                 mMan.SetWidth(bitmap1.Width);
             }
+            Image oldImage = picbox.Image;
             picbox.Image = bitmap1;
+            oldImage?.Dispose();
         }
 
         public void DisplayImageFile()

@@ -41,6 +41,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
             if (System.IO.File.Exists(path))
             {
+                ComGlobal.gImage?.Dispose();
                 ComGlobal.gImage = ComFnc.CreateImage(path);
                 DrawImage(ComGlobal.gImage);
             }
@@ -48,6 +49,7 @@ namespace WhiteCapture.WcMain.ViewModel
             {
                 if (System.IO.File.Exists(@".\noimage.png"))
                 {
+                    ComGlobal.gImage?.Dispose();
                     ComGlobal.gImage = ComFnc.CreateImage(@".\noimage.png");
                     DrawImage(ComGlobal.gImage);
                 }
@@ -75,7 +77,9 @@ namespace WhiteCapture.WcMain.ViewModel
             g1.DrawImage(pImage, 0, 0, showWidth, showHeight);
             g1.Dispose();
 
+            Image oldImage = picbox.Image;
             picbox.Image = bitmap1;
+            oldImage?.Dispose();
         }
 
         public void DispImageFile()

@@ -18,7 +18,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public void SetSplitDist(int pDist)
         {
-            if (split.Panel1MinSize <= pDist && split.Panel2MinSize <= pDist)
+            if (split.Panel1MinSize <= pDist && pDist <= split.Width - split.SplitterWidth - split.Panel2MinSize)
             {
                 split.SplitterDistance = pDist;
             }

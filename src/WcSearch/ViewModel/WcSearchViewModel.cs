@@ -427,13 +427,13 @@ namespace WhiteCapture.WcSearch.ViewModel
         {
             string lStartYear = mComboBoxStartYear.GetSelectedValue();
             string lStartMonth = mComboBoxStartMonth.GetSelectedValue();
-            string lStartDay = mComboBoxStartDay.GetSelectedValue();
+            string lStartDay = GetSearchKeyStart().ToString("dd");
             ComInit.SetStrSearchStartDate(string.Format("{0}/{1}/{2}", lStartYear, lStartMonth, lStartDay));
 
 
             string lEndYear = mComboBoxEndYear.GetSelectedValue();
             string lEndMonth = mComboBoxEndMonth.GetSelectedValue();
-            string lEndDay = mComboBoxEndDay.GetSelectedValue();
+            string lEndDay = GetSearchKeyEnd().ToString("dd");
             ComInit.SetStrSearchEndDate(string.Format("{0}/{1}/{2}", lEndYear, lEndMonth, lEndDay));
 
             ComInit.InitWrite();
@@ -465,7 +465,9 @@ namespace WhiteCapture.WcSearch.ViewModel
             string lStartYear = mComboBoxStartYear.GetSelectedValue();
             string lStartMonth = mComboBoxStartMonth.GetSelectedValue();
             string lStartDay = mComboBoxStartDay.GetSelectedValue();
-            return DateTime.Parse(string.Format("{0}/{1}/{2}", lStartYear.Substring(2, 2), lStartMonth, lStartDay));
+            // その月にない日（2月31日など）は月末日にする
+            int lYear = int.Parse(lStartYear), lMonth = int.Parse(lStartMonth);
+            return new DateTime(lYear, lMonth, Math.Min(int.Parse(lStartDay), DateTime.DaysInMonth(lYear, lMonth)));
 
         }
         public DateTime GetSearchKeyEnd()
@@ -473,7 +475,8 @@ namespace WhiteCapture.WcSearch.ViewModel
             string lEndYear = mComboBoxEndYear.GetSelectedValue();
             string lEndMonth = mComboBoxEndMonth.GetSelectedValue();
             string lEndDay = mComboBoxEndDay.GetSelectedValue();
-            return DateTime.Parse(string.Format("{0}/{1}/{2}", lEndYear.Substring(2, 2), lEndMonth, lEndDay));
+            int lYear = int.Parse(lEndYear), lMonth = int.Parse(lEndMonth);
+            return new DateTime(lYear, lMonth, Math.Min(int.Parse(lEndDay), DateTime.DaysInMonth(lYear, lMonth)));
         }
         #endregion
     }
