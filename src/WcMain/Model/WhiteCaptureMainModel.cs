@@ -261,7 +261,7 @@ namespace WhiteCapture.WcMain.Model
 		}
 		public	void	Menu_Square_Click()
 		{
-			mDispMan.DispMenuSqure();
+			mDispMan.DispMenuSquare();
 		}
 		public	void	Menu_Set_Click()
 		{

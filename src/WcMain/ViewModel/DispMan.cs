@@ -658,7 +658,7 @@ namespace WhiteCapture.WcMain.ViewModel
 		/// <summary>
 		/// 正方形表示
 		/// </summary>
-		public void DispMenuSqure()
+		public void DispMenuSquare()
 		{
 			// 位置記憶
 			mMainViewMan.SavePosition();
@@ -783,7 +783,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			int w1 = (mMainViewMan.GetWidth() - mPosMinusWidth) / 4;
 			int h1 = (mMainViewMan.GetHeight() - mPosMinusHeight) / 4;
-			int menuHight = view.menuStripSquare.Height;
+			int menuHeight = view.menuStripSquare.Height;
 
 			// 自動撮影
 			bool ini_HU = (ComInit.GetCheckLineHorU() ? true : false);
@@ -810,7 +810,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHU.Dispose();
 					bmpNowHU = null;
 				}
-				bmpNowHU = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 + menuHight + 2, w1 * 4, h1 + menuHight + 2 + 1);
+				bmpNowHU = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 + menuHeight + 2, w1 * 4, h1 + menuHeight + 2 + 1);
 				// 枠の大きさが変わって線の長さが違う時は比べない（以下の線も同じ）
 				if (bmpBefHU != null && bmpBefHU.Size == bmpNowHU.Size)
 				{
@@ -860,7 +860,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHM.Dispose();
 					bmpNowHM = null;
 				}
-				bmpNowHM = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 2 + menuHight + 2, w1 * 4, h1 * 2 + menuHight + 2 + 1);
+				bmpNowHM = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 2 + menuHeight + 2, w1 * 4, h1 * 2 + menuHeight + 2 + 1);
 				if (bmpBefHM != null && bmpBefHM.Size == bmpNowHM.Size)
 				{
 					if (permitP == 0)
@@ -909,7 +909,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHD.Dispose();
 					bmpNowHD = null;
 				}
-				bmpNowHD = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 3 + menuHight + 2, w1 * 4, h1 * 3 + menuHight + 2 + 1);
+				bmpNowHD = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 3 + menuHeight + 2, w1 * 4, h1 * 3 + menuHeight + 2 + 1);
 				if (bmpBefHD != null && bmpBefHD.Size == bmpNowHD.Size)
 				{
 					if (permitP == 0)
@@ -959,7 +959,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVL.Dispose();
 					bmpNowVL = null;
 				}
-				bmpNowVL = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1, menuHight + 2, w1 + 1, menuHight + 4 * h1 + 2);
+				bmpNowVL = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1, menuHeight + 2, w1 + 1, menuHeight + 4 * h1 + 2);
 				if (bmpBefVL != null && bmpBefVL.Size == bmpNowVL.Size)
 				{
 					if (permitP == 0)
@@ -1008,7 +1008,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVC.Dispose();
 					bmpNowVC = null;
 				}
-				bmpNowVC = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 2, menuHight + 2, w1 * 2 + 1, menuHight + 4 * h1 + 2);
+				bmpNowVC = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 2, menuHeight + 2, w1 * 2 + 1, menuHeight + 4 * h1 + 2);
 				if (bmpBefVC != null && bmpBefVC.Size == bmpNowVC.Size)
 				{
 					if (permitP == 0)
@@ -1057,7 +1057,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVR.Dispose();
 					bmpNowVR = null;
 				}
-				bmpNowVR = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 3, menuHight + 2, w1 * 3 + 1, menuHight + 4 * h1 + 2);
+				bmpNowVR = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 3, menuHeight + 2, w1 * 3 + 1, menuHeight + 4 * h1 + 2);
 				if (bmpBefVR != null && bmpBefVR.Size == bmpNowVR.Size)
 				{
 					if (permitP == 0)

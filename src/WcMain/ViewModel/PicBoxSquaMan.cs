@@ -136,7 +136,7 @@ namespace WhiteCapture.WcMain.ViewModel
             MainViewMan vwMan = new MainViewMan();
 
             //画像が表示されるにWindowフィット
-            int windowFitPicHeight = split.Top + GetPicImageHeighth() + pnlope.Height;
+            int windowFitPicHeight = split.Top + GetPicImageHeight() + pnlope.Height;
 
             if (windowFitPicHeight > vwMan.GetHeight())
             {
@@ -156,9 +156,9 @@ namespace WhiteCapture.WcMain.ViewModel
         {
             var mMan = new MainViewMan();
             var operationDispPanelWidth = view.Width - split.Width;
-            var deviderWidth = split.Width - (split.Panel1.Width + split.Panel2.Width);
+            var dividerWidth = split.Width - (split.Panel1.Width + split.Panel2.Width);
             int windowFitPicWidth = operationDispPanelWidth /* operationPanel*/ + //表示領域以外のパネル幅
-                        deviderWidth /*divider*/ + //画像表示領域左右のスペース
+                        dividerWidth /*divider*/ + //画像表示領域左右のスペース
                         split.Panel1.Width + //リスト表示パネル幅
                         GetPicImageWidth(); //画像の幅
 
@@ -192,7 +192,7 @@ namespace WhiteCapture.WcMain.ViewModel
             return w;
         }
 
-        public int GetPicImageHeighth()
+        public int GetPicImageHeight()
         {
             int h = 0;
             if (picbox.Image != null)
