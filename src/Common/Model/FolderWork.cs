@@ -150,8 +150,8 @@ namespace WhiteCapture.Common.Model
 
 				case ComInit.enuListStatus.VIEW:
 					PicBoxSquaMan picBoxSquaMgr = new PicBoxSquaMan();
-					string gstrViewID = picBoxSquaMgr.GetCaptureID();
-					CaptureID captureId = new CaptureID(gstrViewID);
+					string stViewID = picBoxSquaMgr.GetCaptureID();
+					CaptureID captureId = new CaptureID(stViewID);
 					stPath = captureId.GetPathCaptureID();
 				break;
 			}

@@ -30,7 +30,7 @@ namespace WhiteCapture.WcMain.Model
         /// </summary>
         public void Exec()
         {
-            MessageBoxButtons mb_btnOC = MessageBoxButtons.YesNo;
+            MessageBoxButtons mb_btnYN = MessageBoxButtons.YesNo;
             MessageBoxIcon mb_icon = MessageBoxIcon.Asterisk;
             string caption = "質問";
 
@@ -45,7 +45,7 @@ namespace WhiteCapture.WcMain.Model
                         DataGridView dtgdvw = view.dataGridViewMain;
 
                         // 選択行を削除しますか？
-                        if (CenterMsgBox.Show(view, "選択した年の全てのデータが削除されます。", caption, mb_btnOC, mb_icon) == DialogResult.Yes)
+                        if (CenterMsgBox.Show(view, "選択した年の全てのデータが削除されます。", caption, mb_btnYN, mb_icon) == DialogResult.Yes)
                         {
                             DtGdVwYear dgvYear = new DtGdVwYear(dtgdvw);
                             int year = dgvYear.GetSelectedRowDataInt("Year");
@@ -126,7 +126,7 @@ namespace WhiteCapture.WcMain.Model
                     {
                         DataGridView dtgdvw = view.dataGridViewMain;
 
-                        if (CenterMsgBox.Show(view, "選択した月の全てのデータが削除されます。", caption, mb_btnOC, mb_icon) == DialogResult.Yes)
+                        if (CenterMsgBox.Show(view, "選択した月の全てのデータが削除されます。", caption, mb_btnYN, mb_icon) == DialogResult.Yes)
                         {
                             DtGdVwMonth dgvMonth = new DtGdVwMonth(dtgdvw);
                             int year = dgvMonth.GetSelectedRowDataInt("Year");
@@ -208,7 +208,7 @@ namespace WhiteCapture.WcMain.Model
                     {
                         DataGridView dtgdvw = view.dataGridViewMain;
 
-                        if (CenterMsgBox.Show(view, "選択した日の全てのデータが削除されます。", caption, mb_btnOC, mb_icon) == DialogResult.Yes)
+                        if (CenterMsgBox.Show(view, "選択した日の全てのデータが削除されます。", caption, mb_btnYN, mb_icon) == DialogResult.Yes)
                         {
                             DtGdVwDay dgvDay = new DtGdVwDay(dtgdvw);
                             int year = dgvDay.GetSelectedRowDataInt("Year");
@@ -302,7 +302,7 @@ namespace WhiteCapture.WcMain.Model
                         if (ComInit.GetDispDeleteMsg() == true)
                         {
                             // メッセージ表示する場合
-                            if (CenterMsgBox.Show(view, "削除しますか？", caption, mb_btnOC, mb_icon) == DialogResult.Yes)
+                            if (CenterMsgBox.Show(view, "削除しますか？", caption, mb_btnYN, mb_icon) == DialogResult.Yes)
                             {
                                 dgvToday = new DtGdVwToday(dtgdvw);
                                 captureId = dgvToday.GetSelectedRowDataStr("CaptureID");
@@ -341,8 +341,8 @@ namespace WhiteCapture.WcMain.Model
                                 if (dgvToday.GetCount() == 0)
                                 {
                                     // 画像表示パネルをリセットする
-                                    PicBoxSquaMan psbfmMan = new PicBoxSquaMan();
-                                    psbfmMan.ResetImage();
+                                    PicBoxSquaMan picBoxSquaMan = new PicBoxSquaMan();
+                                    picBoxSquaMan.ResetImage();
 
                                     // 画像表示関連
                                     ibMan.NoViewData();
@@ -391,8 +391,8 @@ namespace WhiteCapture.WcMain.Model
                             if (dgvToday.GetCount() == 0)
                             {
                                 // 画像表示パネルをリセットする
-                                PicBoxSquaMan psbfmMan = new PicBoxSquaMan();
-                                psbfmMan.ResetImage();
+                                PicBoxSquaMan picBoxSquaMan = new PicBoxSquaMan();
+                                picBoxSquaMan.ResetImage();
 
                                 // 画像表示関連
                                 ibMan.NoViewData();
@@ -409,7 +409,7 @@ namespace WhiteCapture.WcMain.Model
 
                         if (ComInit.GetDispDeleteMsg() == true)
                         {
-                            if (CenterMsgBox.Show(view, "削除しますか？", caption, mb_btnOC, mb_icon) == DialogResult.Yes)
+                            if (CenterMsgBox.Show(view, "削除しますか？", caption, mb_btnYN, mb_icon) == DialogResult.Yes)
                             {
                                 DtGdVwToday dgvToday = new DtGdVwToday(dtgdvw);
                                 string captureId = dgvToday.GetSelectedRowDataStr("CaptureID");
@@ -481,7 +481,7 @@ namespace WhiteCapture.WcMain.Model
                         if (ComInit.GetDispDeleteMsg() == true)
                         {
                             // 削除確認
-                            if (CenterMsgBox.Show(view, "削除しますか？", caption, mb_btnOC, mb_icon) == DialogResult.Yes)
+                            if (CenterMsgBox.Show(view, "削除しますか？", caption, mb_btnYN, mb_icon) == DialogResult.Yes)
                             {
                                 // 表示画像から情報を取得
                                 string captureId = new PicBoxSquaMan().GetCaptureID();
@@ -550,51 +550,51 @@ namespace WhiteCapture.WcMain.Model
             {
                 case ComInit.enuListStatus.TODAY:
                     // 年月日検索一つ削除
-                    for (int pCnt = 0; pCnt < pCaptureIdList.Count; pCnt++)
+                    for (int i = 0; i < pCaptureIdList.Count; i++)
                     {
-                        new TblCapture().Query_DeleteSingle(pCaptureIdList[pCnt]);
+                        new TblCapture().Query_DeleteSingle(pCaptureIdList[i]);
                     }
                     break;
                 case ComInit.enuListStatus.SEARCH:
                     // 年月日検索一つ削除
-                    for (int pCnt = 0; pCnt < pCaptureIdList.Count; pCnt++)
+                    for (int i = 0; i < pCaptureIdList.Count; i++)
                     {
-                        new TblCapture().Query_DeleteSingle(pCaptureIdList[pCnt]);
+                        new TblCapture().Query_DeleteSingle(pCaptureIdList[i]);
                     }
                     break;
 
                 case ComInit.enuListStatus.DAY:
                     // 年月日検索複数
                     // 削除したいセット数分繰り返し
-                    for (int pCnt = 0; pCnt < pCaptureIdList.Count; pCnt++)
+                    for (int i = 0; i < pCaptureIdList.Count; i++)
                     {
-                        new TblCapture().Query_DeleteYMD(pCaptureIdList[pCnt]);
+                        new TblCapture().Query_DeleteYMD(pCaptureIdList[i]);
                     }
 
                     break;
 
                 case ComInit.enuListStatus.MONTH:
                     // 削除したいセット数分繰り返し
-                    for (int pCnt = 0; pCnt < pCaptureIdList.Count; pCnt++)
+                    for (int i = 0; i < pCaptureIdList.Count; i++)
                     {
-                        new TblCapture().Query_DeleteYMD(pCaptureIdList[pCnt]);
+                        new TblCapture().Query_DeleteYMD(pCaptureIdList[i]);
                     }
                     break;
 
                 case ComInit.enuListStatus.YEAR:
                     // 削除したいセット数分繰り返し
-                    for (int pCnt = 0; pCnt < pCaptureIdList.Count; pCnt++)
+                    for (int i = 0; i < pCaptureIdList.Count; i++)
                     {
-                        new TblCapture().Query_DeleteYMD(pCaptureIdList[pCnt]);
+                        new TblCapture().Query_DeleteYMD(pCaptureIdList[i]);
                     }
                     break;
 
             }
 
             // 画像や文字列ファイルの削除
-            for (int pCnt = 0; pCnt < pCaptureIdList.Count; pCnt++)
+            for (int i = 0; i < pCaptureIdList.Count; i++)
             {
-                int lenCap = pCaptureIdList[pCnt].Length;
+                int lenCap = pCaptureIdList[i].Length;
                 switch (lenCap)
                 {
                     case 5:
@@ -605,16 +605,16 @@ namespace WhiteCapture.WcMain.Model
                     case 6:
                     case 8:
                         // 画像削除
-                        DeleteImgMulti(pCaptureIdList[pCnt]);
+                        DeleteImgMulti(pCaptureIdList[i]);
 
                         // 文字列ファイル削除
-                        DeleteTxtMulti(pCaptureIdList[pCnt]);
+                        DeleteTxtMulti(pCaptureIdList[i]);
                         continue;
                     case 14:
-                        DeleteImgSingle(pCaptureIdList[pCnt]);
+                        DeleteImgSingle(pCaptureIdList[i]);
 
                         // 文字列ファイル削除
-                        DeleteTxtSingle(pCaptureIdList[pCnt]);
+                        DeleteTxtSingle(pCaptureIdList[i]);
                         break;
                     default:
                         continue;

@@ -34,7 +34,7 @@ namespace WhiteCapture.WcMain.Model
             DialogResult dialogResult = titleView.ShowDialog();
 
             DataGridView dtgdvw = null;
-            int fdrsri = -1;
+            int firstDispRowIndex = -1;
             int sel = -1;
 
             // モードごとに最初に表示されていた位置を保存（fdrsriとdtgdvw）
@@ -42,17 +42,17 @@ namespace WhiteCapture.WcMain.Model
             {
                 case ComInit.enuListStatus.DAY:
                     dtgdvw = mainView.dataGridViewSub;
-                    fdrsri = dtgdvw.FirstDisplayedScrollingRowIndex;
+                    firstDispRowIndex = dtgdvw.FirstDisplayedScrollingRowIndex;
                     sel = ComVmFnc.DtgdvwSelectedRowIndex(dtgdvw);
                     break;
                 case ComInit.enuListStatus.TODAY:
                     dtgdvw = mainView.dataGridViewMain;
-                    fdrsri = dtgdvw.FirstDisplayedScrollingRowIndex;
+                    firstDispRowIndex = dtgdvw.FirstDisplayedScrollingRowIndex;
                     sel = ComVmFnc.DtgdvwSelectedRowIndex(dtgdvw);
                     break;
                 case ComInit.enuListStatus.SEARCH:
                     dtgdvw = mainView.dataGridViewMain;
-                    fdrsri = dtgdvw.FirstDisplayedScrollingRowIndex;
+                    firstDispRowIndex = dtgdvw.FirstDisplayedScrollingRowIndex;
                     sel = ComVmFnc.DtgdvwSelectedRowIndex(dtgdvw);
                     break;
             }
@@ -105,9 +105,9 @@ namespace WhiteCapture.WcMain.Model
             }
 
             // モードごとに最初に表示されていた位置を復元
-            if (fdrsri != -1)
+            if (firstDispRowIndex != -1)
             {
-                dtgdvw.FirstDisplayedScrollingRowIndex = fdrsri;
+                dtgdvw.FirstDisplayedScrollingRowIndex = firstDispRowIndex;
             }
 
             if (sel != -1)

@@ -171,33 +171,33 @@ namespace WhiteCapture.WcMain.Model
 			mImgBtnMan.ActiveBtnSearch();
 
 			if ( mSearchView.ShowDialog() == DialogResult.Yes ) {
-				DtGdVwToday		mDtGdVwToday	= new DtGdVwToday( view.dataGridViewMain );
-				mDtGdVwToday.SetFocus();
+				DtGdVwToday		dtGdVwToday	= new DtGdVwToday( view.dataGridViewMain );
+				dtGdVwToday.SetFocus();
 				mPicManSqua.DispImage( true );
 
 				//	次のページに戻れるようにしておく
-				ComGlobal.BackInfo	mBakInf		= new ComGlobal.BackInfo();
+				ComGlobal.BackInfo	bakInf		= new ComGlobal.BackInfo();
 
-				mBakInf.BeforeStatus		= ComInit.GetMainListStatus();
-				mBakInf.MainSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwMain );
-				mBakInf.MainFirstDispRowIndex	= mDtgdvwMain.FirstDisplayedScrollingRowIndex;
-				mBakInf.SubSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwSub );
-				mBakInf.SubFirstDispRowIndex	= mDtgdvwSub.FirstDisplayedScrollingRowIndex;
-				mBakInf.FocusMain			= mDtgdvwMain.Focused;
-				mBakInf.WinWidth			= mFMain.GetWidth();
-				mBakInf.WinHeight			= mFMain.GetHeight();
-				mBakInf.SplitDist			= view.splitContainer.SplitterDistance;
-				mBakInf.MainYear			= -1;
-				mBakInf.MainMonth			= -1;
-				mBakInf.MainDay				= -1;
-				mBakInf.CaptureID			= string.Empty;
+				bakInf.BeforeStatus		= ComInit.GetMainListStatus();
+				bakInf.MainSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwMain );
+				bakInf.MainFirstDispRowIndex	= mDtgdvwMain.FirstDisplayedScrollingRowIndex;
+				bakInf.SubSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwSub );
+				bakInf.SubFirstDispRowIndex	= mDtgdvwSub.FirstDisplayedScrollingRowIndex;
+				bakInf.FocusMain			= mDtgdvwMain.Focused;
+				bakInf.WinWidth			= mFMain.GetWidth();
+				bakInf.WinHeight			= mFMain.GetHeight();
+				bakInf.SplitDist			= view.splitContainer.SplitterDistance;
+				bakInf.MainYear			= -1;
+				bakInf.MainMonth			= -1;
+				bakInf.MainDay				= -1;
+				bakInf.CaptureID			= string.Empty;
 
-				mBakInf.SearchKind			= ComInit.GetSearchKind();
-				mBakInf.SearchTitle			= ComInit.GetSearchTitle();
-				mBakInf.SearchStartTime		= ComInit.GetSearchStartDate();
-				mBakInf.SearchEndTime		= ComInit.GetSearchEndDate();
+				bakInf.SearchKind			= ComInit.GetSearchKind();
+				bakInf.SearchTitle			= ComInit.GetSearchTitle();
+				bakInf.SearchStartTime		= ComInit.GetSearchStartDate();
+				bakInf.SearchEndTime		= ComInit.GetSearchEndDate();
 
-				ComGlobal.gStackBackInfo.Push(mBakInf);
+				ComGlobal.gStackBackInfo.Push(bakInf);
 
 			} else {
 				ComFnc.SetWinFocus( view );
@@ -378,8 +378,8 @@ namespace WhiteCapture.WcMain.Model
 		}
 		public	void	picDispFull_DoubleClick()
 		{
-			PicBoxFullMan	mComPicFull	= new PicBoxFullMan();
-			string			imageid		= mComPicFull.GetCaptureID();
+			PicBoxFullMan	picBoxFullMan	= new PicBoxFullMan();
+			string			imageid		= picBoxFullMan.GetCaptureID();
 
 			switch ( ComInit.GetDispApp() ) {
 			case ComInit.enuDispApp.MSPAINT :
@@ -388,7 +388,7 @@ namespace WhiteCapture.WcMain.Model
 				p.Dispose();
 
 				ComFnc.BegUpdate( view );
-				mComPicFull.DispImageFile( imageid );
+				picBoxFullMan.DispImageFile( imageid );
 				ComFnc.EndUpdate( view );
 
 				break;
@@ -676,17 +676,17 @@ namespace WhiteCapture.WcMain.Model
 		private	void	DoubleClickDtGdVwMainExec()
 		{
 			//	次のページに戻れるようにしておく
-			ComGlobal.BackInfo	mBakInf		= new ComGlobal.BackInfo();
+			ComGlobal.BackInfo	bakInf		= new ComGlobal.BackInfo();
 
-			mBakInf.BeforeStatus		= ComInit.GetMainListStatus();
-			mBakInf.MainSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwMain );
-			mBakInf.MainFirstDispRowIndex	= mDtgdvwMain.FirstDisplayedScrollingRowIndex;
-			mBakInf.SubSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwSub );
-			mBakInf.SubFirstDispRowIndex	= mDtgdvwSub.FirstDisplayedScrollingRowIndex;
-			mBakInf.FocusMain			= mDtgdvwMain.Focused;
-			mBakInf.WinWidth			= mFMain.GetWidth();
-			mBakInf.WinHeight			= mFMain.GetHeight();
-			mBakInf.SplitDist			= view.splitContainer.SplitterDistance;
+			bakInf.BeforeStatus		= ComInit.GetMainListStatus();
+			bakInf.MainSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwMain );
+			bakInf.MainFirstDispRowIndex	= mDtgdvwMain.FirstDisplayedScrollingRowIndex;
+			bakInf.SubSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwSub );
+			bakInf.SubFirstDispRowIndex	= mDtgdvwSub.FirstDisplayedScrollingRowIndex;
+			bakInf.FocusMain			= mDtgdvwMain.Focused;
+			bakInf.WinWidth			= mFMain.GetWidth();
+			bakInf.WinHeight			= mFMain.GetHeight();
+			bakInf.SplitDist			= view.splitContainer.SplitterDistance;
 
 			ComInit.enuListStatus	preStatus = ComInit.GetMainListStatus();
 
@@ -695,11 +695,11 @@ namespace WhiteCapture.WcMain.Model
 				mDtGdVwYear					= new DtGdVwYear( view.dataGridViewMain );
 				int		preYear				= mDtGdVwYear.GetSelectedRowDataInt( "Year" );
 
-				mBakInf.MainYear			= preYear;
+				bakInf.MainYear			= preYear;
 
-				mBakInf.MainMonth			= -1;
-				mBakInf.MainDay				= -1;
-				mBakInf.CaptureID			= string.Empty;
+				bakInf.MainMonth			= -1;
+				bakInf.MainDay				= -1;
+				bakInf.CaptureID			= string.Empty;
 
 				mDispMan.DblClickMainYear( preYear );
 
@@ -708,33 +708,33 @@ namespace WhiteCapture.WcMain.Model
 				break;
 			case ComInit.enuListStatus.MONTH :
 				mDtGdVwMonth				= new DtGdVwMonth( view.dataGridViewMain );
-				int		preYear2			= mDtGdVwMonth.GetSelectedRowDataInt( "Year" );
+				int		preYear_Month			= mDtGdVwMonth.GetSelectedRowDataInt( "Year" );
 				int		preMonth			= mDtGdVwMonth.GetSelectedRowDataInt( "Month" );
 
-				mBakInf.MainYear			= preYear2;
-				mBakInf.MainMonth			= preMonth;
+				bakInf.MainYear			= preYear_Month;
+				bakInf.MainMonth			= preMonth;
 
-				mBakInf.MainDay				= -1;
-				mBakInf.CaptureID			= string.Empty;
+				bakInf.MainDay				= -1;
+				bakInf.CaptureID			= string.Empty;
 
-				mDispMan.DblClickMainMonth( preYear2, preMonth );
+				mDispMan.DblClickMainMonth( preYear_Month, preMonth );
 
 				ComInit.SetMainListStatus( ComInit.enuListStatus.DAY );
 				mImgBtnMan.ActiveBtnDay();
 				break;
 			case ComInit.enuListStatus.DAY :
 				mDtGdVwDay					= new DtGdVwDay( view.dataGridViewMain );
-				int		preYear3			= mDtGdVwDay.GetSelectedRowDataInt( "Year" );
-				int		preMonth2			= mDtGdVwDay.GetSelectedRowDataInt( "Month" );
+				int		preYear_Day			= mDtGdVwDay.GetSelectedRowDataInt( "Year" );
+				int		preMonth_Day			= mDtGdVwDay.GetSelectedRowDataInt( "Month" );
 				int		preDay				= mDtGdVwDay.GetSelectedRowDataInt( "Day" );
 
-				mBakInf.MainYear			= preYear3;
-				mBakInf.MainMonth			= preMonth2;
-				mBakInf.MainDay				= preDay;
+				bakInf.MainYear			= preYear_Day;
+				bakInf.MainMonth			= preMonth_Day;
+				bakInf.MainDay				= preDay;
 
-				mBakInf.CaptureID			= string.Empty;
+				bakInf.CaptureID			= string.Empty;
 
-				mDispMan.DblClickMainDay( preYear3, preMonth2, preDay );
+				mDispMan.DblClickMainDay( preYear_Day, preMonth_Day, preDay );
 
 				ComInit.SetMainListStatus( ComInit.enuListStatus.TODAY );
 				mImgBtnMan.ActiveBtnToday();
@@ -746,11 +746,11 @@ namespace WhiteCapture.WcMain.Model
 					mDtGdVwToday				= new DtGdVwToday( view.dataGridViewMain );
 					string preCaptureId			= mDtGdVwToday.GetSelectedRowDataStr( "CaptureID" );
 
-					mBakInf.MainYear			= mDtGdVwToday.GetSelectedRowDataInt( "Year" );
-					mBakInf.MainMonth			= mDtGdVwToday.GetSelectedRowDataInt( "Month" );
-					mBakInf.MainDay				= mDtGdVwToday.GetSelectedRowDataInt( "Day" );
+					bakInf.MainYear			= mDtGdVwToday.GetSelectedRowDataInt( "Year" );
+					bakInf.MainMonth			= mDtGdVwToday.GetSelectedRowDataInt( "Month" );
+					bakInf.MainDay				= mDtGdVwToday.GetSelectedRowDataInt( "Day" );
 
-					mBakInf.CaptureID			= preCaptureId;
+					bakInf.CaptureID			= preCaptureId;
 
 					ComFnc.BegUpdate( view );
 
@@ -776,16 +776,16 @@ namespace WhiteCapture.WcMain.Model
 					mDtGdVwToday				= new DtGdVwToday( view.dataGridViewMain );
 					string preCaptureId			= mDtGdVwToday.GetSelectedRowDataStr( "CaptureID" );
 
-					mBakInf.MainYear			= -1;
-					mBakInf.MainMonth			= -1;
-					mBakInf.MainDay				= -1;
+					bakInf.MainYear			= -1;
+					bakInf.MainMonth			= -1;
+					bakInf.MainDay				= -1;
 
-					mBakInf.CaptureID			= string.Empty;
+					bakInf.CaptureID			= string.Empty;
 
-					mBakInf.SearchKind			= ComInit.GetSearchKind();
-					mBakInf.SearchTitle			= ComInit.GetSearchTitle();
-					mBakInf.SearchStartTime		= ComInit.GetSearchStartDate();
-					mBakInf.SearchEndTime		= ComInit.GetSearchEndDate();
+					bakInf.SearchKind			= ComInit.GetSearchKind();
+					bakInf.SearchTitle			= ComInit.GetSearchTitle();
+					bakInf.SearchStartTime		= ComInit.GetSearchStartDate();
+					bakInf.SearchEndTime		= ComInit.GetSearchEndDate();
 
 					ComFnc.BegUpdate( view );
 
@@ -811,7 +811,7 @@ namespace WhiteCapture.WcMain.Model
 			//	マシーン管理画像にしたときになんの反応もなくなってしまうため、使い道無しに
 			//	 ことからこの機能はなくす）
 			if ( preStatus != ComInit.enuListStatus.NONE ) {
-				ComGlobal.gStackBackInfo.Push( mBakInf );
+				ComGlobal.gStackBackInfo.Push( bakInf );
 			}
 		}
 	}

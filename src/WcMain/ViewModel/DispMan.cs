@@ -151,57 +151,57 @@ namespace WhiteCapture.WcMain.ViewModel
 		{
 			ComInit.SetMainListStatus(pListStatus);
 
-			ImgBtnMan mImgBtnMan = new ImgBtnMan();
-			PicBoxSquaMan mapsm = new PicBoxSquaMan();
-			PicBoxFullMan mapfm = new PicBoxFullMan();
+			ImgBtnMan imgBtnMan = new ImgBtnMan();
+			PicBoxSquaMan picBoxSquaMan = new PicBoxSquaMan();
+			PicBoxFullMan picBoxFullMan = new PicBoxFullMan();
 
 			// 全体表示
 			if (pListStatus == ComInit.enuListStatus.VIEW)
 			{
 				this.splitc.SetVisible(false);
 
-				mapfm.DispImage(true);
-				mapfm.ViewLastImageFile();
-				mImgBtnMan.ActiveBtnView();
+				picBoxFullMan.DispImage(true);
+				picBoxFullMan.ViewLastImageFile();
+				imgBtnMan.ActiveBtnView();
 				return;
 			}
 
 			this.splitc.SetVisible(true);
 
-			mapsm.ResetImage();
+			picBoxSquaMan.ResetImage();
 
 			// 『年』『月』『日』『本日』
 			switch (pListStatus)
 			{
 				case ComInit.enuListStatus.YEAR:
-					mapsm.DispImage(false);
+					picBoxSquaMan.DispImage(false);
 					DispYear();
 					break;
 				case ComInit.enuListStatus.MONTH:
-					mapsm.DispImage(false);
+					picBoxSquaMan.DispImage(false);
 					DispMonth();
 					break;
 				case ComInit.enuListStatus.DAY:
-					mapsm.DispImage(false);
+					picBoxSquaMan.DispImage(false);
 					DispDay();
 					break;
 				case ComInit.enuListStatus.TODAY:
-					mapsm.DispImage(true);
+					picBoxSquaMan.DispImage(true);
 					DispToday();
 					break;
 				case ComInit.enuListStatus.SEARCH:
-					mapsm.DispImage(true);
+					picBoxSquaMan.DispImage(true);
 					DispToday();
 					break;
 			}
 
 			if (this.view.dataGridViewMain.Rows.Count == 0)
 			{
-				mImgBtnMan.NoViewData();
+				imgBtnMan.NoViewData();
 			}
 			else
 			{
-				mImgBtnMan.ExistCaptureImage();
+				imgBtnMan.ExistCaptureImage();
 			}
 		}
 
@@ -214,26 +214,26 @@ namespace WhiteCapture.WcMain.ViewModel
 			ShapeYear();
 
 			// グリッドビュー表示
-			DtGdVwYear mdtgyMain = new DtGdVwYear(this.view.dataGridViewMain);
-			DtGdVwMonth mdtgmSub = new DtGdVwMonth(this.view.dataGridViewSub);
+			DtGdVwYear dgvYear = new DtGdVwYear(this.view.dataGridViewMain);
+			DtGdVwMonth dgvMonth = new DtGdVwMonth(this.view.dataGridViewSub);
 
-			mdtgyMain.DataLoad();
+			dgvYear.DataLoad();
 			this.view.dataGridViewMain.Visible = true;
 
 			if (this.view.dataGridViewMain.Rows.Count > 0)
 			{
-				mdtgmSub.DataLoad();
+				dgvMonth.DataLoad();
 			}
 			else
 			{
-				mdtgmSub.DataClear(false);
+				dgvMonth.DataClear(false);
 			}
 			this.view.dataGridViewSub.Visible = true;
 
 			// ボタン押下設定
-			ImgBtnMan mImgBtnMan = new ImgBtnMan();
+			ImgBtnMan imgBtnMan = new ImgBtnMan();
 
-			mImgBtnMan.ActiveBtnYear();
+			imgBtnMan.ActiveBtnYear();
 		}
 
 		/// <summary>
@@ -245,30 +245,30 @@ namespace WhiteCapture.WcMain.ViewModel
 			ShapeMonth();
 
 			// グリッドビュー表示
-			DtGdVwMonth mdtgmMain = new DtGdVwMonth(this.view.dataGridViewMain);
-			DtGdVwDay mdtgtSub = new DtGdVwDay(this.view.dataGridViewSub);
+			DtGdVwMonth dgvMonth = new DtGdVwMonth(this.view.dataGridViewMain);
+			DtGdVwDay dgvDay = new DtGdVwDay(this.view.dataGridViewSub);
 
-			mdtgmMain.DataLoad(DateTime.Now.Year, DateTime.Now.Month, true);
+			dgvMonth.DataLoad(DateTime.Now.Year, DateTime.Now.Month, true);
 			this.view.dataGridViewMain.Visible = true;
 
 			if (this.view.dataGridViewMain.Rows.Count > 0)
 			{
-				int iYear = mdtgmMain.GetSelectedRowDataInt("Year");
-				int iMonth = mdtgmMain.GetSelectedRowDataInt("Month");
-				int iDay = mdtgmMain.GetSelectedRowDataInt("Day");
+				int iYear = dgvMonth.GetSelectedRowDataInt("Year");
+				int iMonth = dgvMonth.GetSelectedRowDataInt("Month");
+				int iDay = dgvMonth.GetSelectedRowDataInt("Day");
 
-				mdtgtSub.DataLoad(iYear, iMonth, iDay, false);
+				dgvDay.DataLoad(iYear, iMonth, iDay, false);
 			}
 			else
 			{
-				mdtgtSub.DataClear(false);
+				dgvDay.DataClear(false);
 			}
 			this.view.dataGridViewSub.Visible = true;
 
 			// ボタン押下設定
-			ImgBtnMan mImgBtnMan = new ImgBtnMan();
+			ImgBtnMan imgBtnMan = new ImgBtnMan();
 
-			mImgBtnMan.ActiveBtnMonth();
+			imgBtnMan.ActiveBtnMonth();
 		}
 
 		/// <summary>
@@ -280,30 +280,30 @@ namespace WhiteCapture.WcMain.ViewModel
 			ShapeDay();
 
 			// グリッドビュー表示
-			DtGdVwDay mdtgtMain = new DtGdVwDay(this.view.dataGridViewMain);
-			DtGdVwToday mdtgvSub = new DtGdVwToday(this.view.dataGridViewSub);
+			DtGdVwDay dgvDay = new DtGdVwDay(this.view.dataGridViewMain);
+			DtGdVwToday dgvToday = new DtGdVwToday(this.view.dataGridViewSub);
 
-			mdtgtMain.DataLoad(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, true);
+			dgvDay.DataLoad(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, true);
 			this.view.dataGridViewMain.Visible = true;
 
 			if (this.view.dataGridViewMain.Rows.Count > 0)
 			{
-				int iYear = mdtgtMain.GetSelectedRowDataInt("Year");
-				int iMonth = mdtgtMain.GetSelectedRowDataInt("Month");
-				int iDay = mdtgtMain.GetSelectedRowDataInt("Day");
+				int iYear = dgvDay.GetSelectedRowDataInt("Year");
+				int iMonth = dgvDay.GetSelectedRowDataInt("Month");
+				int iDay = dgvDay.GetSelectedRowDataInt("Day");
 
-				mdtgvSub.DataLoad(iYear, iMonth, iDay, false);
+				dgvToday.DataLoad(iYear, iMonth, iDay, false);
 			}
 			else
 			{
-				mdtgvSub.DataClear(false);
+				dgvToday.DataClear(false);
 			}
 			this.view.dataGridViewSub.Visible = true;
 
 			// ボタン押下設定
-			ImgBtnMan mImgBtnMan = new ImgBtnMan();
+			ImgBtnMan imgBtnMan = new ImgBtnMan();
 
-			mImgBtnMan.ActiveBtnDay();
+			imgBtnMan.ActiveBtnDay();
 		}
 
 		/// <summary>
@@ -315,16 +315,16 @@ namespace WhiteCapture.WcMain.ViewModel
 			ShapeToday();
 
 			// グリッドビュー表示
-			DtGdVwToday dtgvtMain = new DtGdVwToday(this.view.dataGridViewMain);
-			dtgvtMain.DataLoad(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, true);
+			DtGdVwToday dgvToday = new DtGdVwToday(this.view.dataGridViewMain);
+			dgvToday.DataLoad(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, true);
 			this.view.dataGridViewMain.Visible = true;
 
 			this.view.dataGridViewSub.Visible = false;
 
 			// ボタン押下設定
-			ImgBtnMan mImgBtnMan = new ImgBtnMan();
+			ImgBtnMan imgBtnMan = new ImgBtnMan();
 
-			mImgBtnMan.ActiveBtnToday();
+			imgBtnMan.ActiveBtnToday();
 		}
 
 		/// <summary>
@@ -337,14 +337,14 @@ namespace WhiteCapture.WcMain.ViewModel
 			ShapeYear();
 
 			// 取得年
-			DtGdVwYear mdtgvMain = new DtGdVwYear(this.dtgdvwMain);
+			DtGdVwYear dgvYear = new DtGdVwYear(this.dtgdvwMain);
 
-			string sYear = mdtgvMain.GetSelectedRowDataStr("Year");
+			string sYear = dgvYear.GetSelectedRowDataStr("Year");
 			if (sYear.Length ==4 && !pPreY.Equals(sYear))
 			{
 				int iYear = int.Parse(sYear);
-				DtGdVwMonth mdtgmSub = new DtGdVwMonth(this.dtgdvwSub);
-				mdtgmSub.DataLoad(iYear, -1, false);
+				DtGdVwMonth dgvMonth = new DtGdVwMonth(this.dtgdvwSub);
+				dgvMonth.DataLoad(iYear, -1, false);
 			}
 			pPreY = sYear;
 		}
@@ -359,14 +359,14 @@ namespace WhiteCapture.WcMain.ViewModel
 			ShapeMonth();
 
 			// 取得年月
-			DtGdVwMonth mdtgmMain = new DtGdVwMonth(this.dtgdvwMain);
-			string sYearMonth = mdtgmMain.GetSelectedRowDataStr("YearMonth");
+			DtGdVwMonth dgvMonth = new DtGdVwMonth(this.dtgdvwMain);
+			string sYearMonth = dgvMonth.GetSelectedRowDataStr("YearMonth");
 			if (sYearMonth.Length == 6 && !pPreYM.Equals(sYearMonth))
 			{
 				int iYear = int.Parse(sYearMonth.Substring(0,4));
 				int iMonth = int.Parse(sYearMonth.Substring(4,2));
-				DtGdVwDay mdtgtSub = new DtGdVwDay(this.dtgdvwSub);
-				mdtgtSub.DataLoad(iYear, iMonth, -1, false);
+				DtGdVwDay dgvDay = new DtGdVwDay(this.dtgdvwSub);
+				dgvDay.DataLoad(iYear, iMonth, -1, false);
 			}
 			pPreYM = sYearMonth;
 		}
@@ -384,16 +384,16 @@ namespace WhiteCapture.WcMain.ViewModel
 			}
 
 			// 取得年月日
-			DtGdVwDay mdtgtMain = new DtGdVwDay(this.dtgdvwMain);
+			DtGdVwDay dgvDay = new DtGdVwDay(this.dtgdvwMain);
 
-			string sYearMonthDay = mdtgtMain.GetSelectedRowDataStr("YearMonthDay");
+			string sYearMonthDay = dgvDay.GetSelectedRowDataStr("YearMonthDay");
 			if (sYearMonthDay.Length == 8 && !pPreYMD.Equals(sYearMonthDay))
 			{
 				int iYear = int.Parse(sYearMonthDay.Substring(0,4));
 				int iMonth = int.Parse(sYearMonthDay.Substring(4,2));
 				int iDay = int.Parse(sYearMonthDay.Substring(6, 2));
-				DtGdVwToday dtgvtSub = new DtGdVwToday(this.dtgdvwSub);
-				dtgvtSub.DataLoad(iYear, iMonth, iDay, false);
+				DtGdVwToday dgvToday = new DtGdVwToday(this.dtgdvwSub);
+				dgvToday.DataLoad(iYear, iMonth, iDay, false);
 			}
 			pPreYMD = sYearMonthDay;
 		}
@@ -411,21 +411,21 @@ namespace WhiteCapture.WcMain.ViewModel
 			}
 
 			// 取得ファイル名
-			DtGdVwToday dtgvmMain = new DtGdVwToday(this.dtgdvwMain);
+			DtGdVwToday dgvToday = new DtGdVwToday(this.dtgdvwMain);
 
-			string sFilePath = dtgvmMain.GetSelectedRowDataStr("CaptureID");
-			if (sFilePath.Length == 17 && !pCapID.Equals(sFilePath))
+			string sCaptureID = dgvToday.GetSelectedRowDataStr("CaptureID");
+			if (sCaptureID.Length == 17 && !pCapID.Equals(sCaptureID))
 			{
-				PicBoxSquaMan mPicBoxSquaMan = new PicBoxSquaMan();
-				if (mPicBoxSquaMan.DispImageFile(sFilePath))
+				PicBoxSquaMan picBoxSquaMan = new PicBoxSquaMan();
+				if (picBoxSquaMan.DispImageFile(sCaptureID))
 				{
 					MainViewMan mMainViewMan = new MainViewMan();
-					int fitHeight = mPicBoxSquaMan.GetWindowFitPictureHeight();
+					int fitHeight = picBoxSquaMan.GetWindowFitPictureHeight();
 					if (fitHeight > mMainViewMan.GetHeight())
 					{
 						mMainViewMan.SetHeight(fitHeight);
 					}
-					int fitWidth = mPicBoxSquaMan.GetWindowFitPictureWidth();
+					int fitWidth = picBoxSquaMan.GetWindowFitPictureWidth();
 					if (fitWidth > mMainViewMan.GetWidth())
 					{
 						mMainViewMan.SetWidth(fitWidth);
@@ -433,7 +433,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
 				}
 			}
-			pCapID = sFilePath;
+			pCapID = sCaptureID;
 		}
 
 		/// <summary>
@@ -445,12 +445,12 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			this.splitc.SetVisible(true);
 
-			DtGdVwMonth dtgmMain = new DtGdVwMonth(this.dtgdvwMain);
-			dtgmMain.DataLoad(pYear, -1, true);
+			DtGdVwMonth dgvMonth = new DtGdVwMonth(this.dtgdvwMain);
+			dgvMonth.DataLoad(pYear, -1, true);
 
-			int iMonth = dtgmMain.GetSelectedRowDataInt("Month");
-			DtGdVwDay dtgdvwdSub = new DtGdVwDay(this.dtgdvwSub);
-			dtgdvwdSub.DataLoad(pYear, iMonth, -1, false);
+			int iMonth = dgvMonth.GetSelectedRowDataInt("Month");
+			DtGdVwDay dgvDay = new DtGdVwDay(this.dtgdvwSub);
+			dgvDay.DataLoad(pYear, iMonth, -1, false);
 
 			// 表示幅調整
 			ShapeMonth();
@@ -465,12 +465,12 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			this.splitc.SetVisible(true);
 
-			DtGdVwDay dtgdvwMain = new DtGdVwDay(this.dtgdvwMain);
-			dtgdvwMain.DataLoad(pYear, pMonth, -1, true);
+			DtGdVwDay dgvDay = new DtGdVwDay(this.dtgdvwMain);
+			dgvDay.DataLoad(pYear, pMonth, -1, true);
 
-			int iDay = dtgdvwMain.GetSelectedRowDataInt("Day");
-			DtGdVwToday dtgdvwSub = new DtGdVwToday(this.dtgdvwSub);
-			dtgdvwSub.DataLoad(pYear, pMonth, iDay, false);
+			int iDay = dgvDay.GetSelectedRowDataInt("Day");
+			DtGdVwToday dgvToday = new DtGdVwToday(this.dtgdvwSub);
+			dgvToday.DataLoad(pYear, pMonth, iDay, false);
 
 			// 表示幅調整
 			ShapeDay();
@@ -485,14 +485,14 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			this.splitc.SetVisible(true);
 
-			DtGdVwToday dtgdvmMain = new DtGdVwToday(this.dtgdvwMain);
-			dtgdvmMain.DataLoad(pYear, pMonth, pDay, true);
+			DtGdVwToday dgvToday = new DtGdVwToday(this.dtgdvwMain);
+			dgvToday.DataLoad(pYear, pMonth, pDay, true);
 
 			// 取得ファイル名
-			string sFilePath = dtgdvmMain.GetSelectedRowDataStr("CaptureID");
+			string sCaptureID = dgvToday.GetSelectedRowDataStr("CaptureID");
 
-			PicBoxSquaMan mPicBoxSquaMan = new PicBoxSquaMan();
-			mPicBoxSquaMan.DispImageFile(sFilePath);
+			PicBoxSquaMan picBoxSquaMan = new PicBoxSquaMan();
+			picBoxSquaMan.DispImageFile(sCaptureID);
 
 			// ウインドウサイズ調整（正方形表示中は行わない）
 			MainViewMan mMainViewMan = new MainViewMan();
@@ -502,12 +502,12 @@ namespace WhiteCapture.WcMain.ViewModel
 				this.splitc.SetSplitDist(ComInit.GetShapeTodaySplitDist());
 
 				// ウインドウサイズ調整
-				int fitHeight = mPicBoxSquaMan.GetWindowFitPictureHeight();
+				int fitHeight = picBoxSquaMan.GetWindowFitPictureHeight();
 				if (fitHeight > mMainViewMan.GetHeight())
 				{
 					mMainViewMan.SetHeight(fitHeight);
 				}
-				int fitWidth = mPicBoxSquaMan.GetWindowFitPictureWidth();
+				int fitWidth = picBoxSquaMan.GetWindowFitPictureWidth();
 				if (fitWidth > mMainViewMan.GetWidth())
 				{
 					mMainViewMan.SetWidth(fitWidth);
@@ -719,7 +719,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			view.timerCapture.Enabled = true;
 
-			ImgBtnMan mImgBtnMan = new ImgBtnMan();
+			ImgBtnMan imgBtnMan = new ImgBtnMan();
 
 			// 撮影日時からキャプチャ名作成
 			DateTime now = DateTime.Now;
@@ -735,8 +735,8 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			CaptureWork.PictureInfo pi = CaptureWork.GetSquareImage(now, mLT_X, mLT_Y, mRB_X, mRB_Y);
 
-			TblCapture tblPctr = new TblCapture();
-			tblPctr.Query_Insert(fileNm, pi.Width, pi.Height, pi.Kind);
+			TblCapture tblCapture = new TblCapture();
+			tblCapture.Query_Insert(fileNm, pi.Width, pi.Height, pi.Kind);
 
 			new PicBoxSquaMan().DispImageFile(fileNm);
 
@@ -745,7 +745,7 @@ namespace WhiteCapture.WcMain.ViewModel
 			new DispMan().DblClickMainDay(capID.GetYear(), capID.GetMonth(), capID.GetDay());
 			ComInit.SetMainListStatus(ComInit.enuListStatus.TODAY);
 
-			mImgBtnMan.ActiveBtnTitle();
+			imgBtnMan.ActiveBtnTitle();
 
 			// タイトル入力
 			if (ComInit.GetDispTitleInput())
@@ -753,7 +753,7 @@ namespace WhiteCapture.WcMain.ViewModel
 				new WcInputTitle().Exec(false);
 			}
 
-			mImgBtnMan.SelectActiveBtn();
+			imgBtnMan.SelectActiveBtn();
 
 			new ImgBtnMan().ExistCaptureImage();
 		}
@@ -797,7 +797,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			RectangleF pixCloneRect;
 			PixelFormat pixCloneFormat;
-			int sameP = 0;
+			int diffP = 0;
 
 			mDiffFlag = false;
 
@@ -827,13 +827,13 @@ namespace WhiteCapture.WcMain.ViewModel
 					}
 					else
 					{
-						sameP = 0;
+						diffP = 0;
 						for (int x = 0; x < bmpNowHU.Width; x++)
 						{
 							if (bmpNowHU.GetPixel(x,0) != bmpBefHU.GetPixel(x,0))
 							{
-								sameP = sameP + 1;
-								if ((int)(100.0 * ((float)(sameP) / (float)(bmpNowHU.Width))) >= permitP)
+								diffP = diffP + 1;
+								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowHU.Width))) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -876,13 +876,13 @@ namespace WhiteCapture.WcMain.ViewModel
 					}
 					else
 					{
-						sameP = 0;
+						diffP = 0;
 						for (int x = 0; x < bmpNowHM.Width; x++)
 						{
 							if (bmpNowHM.GetPixel(x,0) != bmpBefHM.GetPixel(x,0))
 							{
-								sameP = sameP + 1;
-								if ((int)(100.0 * ((float)(sameP) / (float)(bmpNowHM.Width))) >= permitP)
+								diffP = diffP + 1;
+								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowHM.Width))) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -925,13 +925,13 @@ namespace WhiteCapture.WcMain.ViewModel
 					}
 					else
 					{
-						sameP = 0;
+						diffP = 0;
 						for (int x = 0; x < bmpNowHD.Width; x++)
 						{
 							if (bmpNowHD.GetPixel(x,0) != bmpBefHD.GetPixel(x,0))
 							{
-								sameP = sameP + 1;
-								if ((int)(100.0 * ((float)(sameP) / (float)(bmpNowHD.Width))) >= permitP)
+								diffP = diffP + 1;
+								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowHD.Width))) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -975,13 +975,13 @@ namespace WhiteCapture.WcMain.ViewModel
 					}
 					else
 					{
-						sameP = 0;
+						diffP = 0;
 						for (int y = 0; y < bmpNowVL.Height; y++)
 						{
 							if (bmpNowVL.GetPixel(0, y) != bmpBefVL.GetPixel(0, y))
 							{
-								sameP = sameP + 1;
-								if ((int)(100.0 * ((float)(sameP) / (float)(bmpNowVL.Height))) >= permitP)
+								diffP = diffP + 1;
+								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowVL.Height))) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -1024,13 +1024,13 @@ namespace WhiteCapture.WcMain.ViewModel
 					}
 					else
 					{
-						sameP = 0;
+						diffP = 0;
 						for (int y = 0; y < bmpNowVC.Height; y++)
 						{
 							if (bmpNowVC.GetPixel(0, y) != bmpBefVC.GetPixel(0, y))
 							{
-								sameP = sameP + 1;
-								if ((int)(100.0 * ((float)(sameP) / (float)(bmpNowVC.Height))) >= permitP)
+								diffP = diffP + 1;
+								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowVC.Height))) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -1073,13 +1073,13 @@ namespace WhiteCapture.WcMain.ViewModel
 					}
 					else
 					{
-						sameP = 0;
+						diffP = 0;
 						for (int y = 0; y < bmpNowVR.Height; y++)
 						{
 							if (bmpNowVR.GetPixel(0, y) != bmpBefVR.GetPixel(0, y))
 							{
-								sameP = sameP + 1;
-								if ((int)(100.0 * ((float)(sameP) / (float)(bmpNowVR.Height))) >= permitP)
+								diffP = diffP + 1;
+								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowVR.Height))) >= permitP)
 								{
 									mDiffFlag = true;
 									break;

@@ -86,7 +86,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public override void SetValue(Dictionary<string, object> pRecord)
         {
-            Record pRd = new Record();
+            Record modelRec = new Record();
 
             //　リスト表示
             //　　 1：キャプチャID：
@@ -100,29 +100,29 @@ namespace WhiteCapture.WcMain.ViewModel
             //      9：幅  ：
             //     10：高  ：
             //     11：キャプション ：
-            pRd.CaptureID = (string)pRecord[Record._CaptureID];
-            pRd.Num = (string)pRecord[Record._Num];
-            pRd.Year = (string)pRecord[Record._Year];
-            pRd.Month = (string)pRecord[Record._Month];
-            pRd.Day = (string)pRecord[Record._Day];
-            pRd.Hour = (string)pRecord[Record._Hour];
-            pRd.Min = (string)pRecord[Record._Min];
-            pRd.Sec = (string)pRecord[Record._Sec];
-            pRd.Title = (string)pRecord[Record._Title];
-            pRd.Width = (string)pRecord[Record._Width];
-            pRd.Height = (string)pRecord[Record._Height];
+            modelRec.CaptureID = (string)pRecord[Record._CaptureID];
+            modelRec.Num = (string)pRecord[Record._Num];
+            modelRec.Year = (string)pRecord[Record._Year];
+            modelRec.Month = (string)pRecord[Record._Month];
+            modelRec.Day = (string)pRecord[Record._Day];
+            modelRec.Hour = (string)pRecord[Record._Hour];
+            modelRec.Min = (string)pRecord[Record._Min];
+            modelRec.Sec = (string)pRecord[Record._Sec];
+            modelRec.Title = (string)pRecord[Record._Title];
+            modelRec.Width = (string)pRecord[Record._Width];
+            modelRec.Height = (string)pRecord[Record._Height];
 
-            mDtGdView.Rows.Add(new object[] { pRd.CaptureID
-                                             ,pRd.Num
-                                             ,pRd.Year
-                                             ,pRd.Month
-                                             ,pRd.Day
-                                             ,pRd.Hour
-                                             ,pRd.Min
-                                             ,pRd.Sec
-                                             ,pRd.Title
-                                             ,pRd.Width
-                                             ,pRd.Height
+            mDtGdView.Rows.Add(new object[] { modelRec.CaptureID
+                                             ,modelRec.Num
+                                             ,modelRec.Year
+                                             ,modelRec.Month
+                                             ,modelRec.Day
+                                             ,modelRec.Hour
+                                             ,modelRec.Min
+                                             ,modelRec.Sec
+                                             ,modelRec.Title
+                                             ,modelRec.Width
+                                             ,modelRec.Height
             });
         }
 
@@ -130,7 +130,7 @@ namespace WhiteCapture.WcMain.ViewModel
         {
             SetFormat(false);
         }
-        public void SetFormat(bool DispYMD)
+        public void SetFormat(bool pDispYMD)
         {
             mDtGdView.Location = new Point(0, 0);
             mDtGdView.RowHeadersVisible = false;  //行追加ボタンと行ヘッダは非表示
@@ -142,9 +142,9 @@ namespace WhiteCapture.WcMain.ViewModel
             //                                  列名            ヘッダー名             幅                     表示        水平表示位置
             SetTextFormat(_Columns.N00_CaptureID, _Header.N00_CaptureID, _Width.N00_CaptureID, false, DataGridViewContentAlignment.MiddleCenter);
             SetTextFormat(_Columns.N01_Num      , _Header.N01_Num      , _Width.N01_Num      , true, DataGridViewContentAlignment.MiddleCenter);
-            SetTextFormat(_Columns.N02_Year     , _Header.N02_Year     , _Width.N02_Year     , DispYMD, DataGridViewContentAlignment.MiddleCenter);
-            SetTextFormat(_Columns.N03_Month    , _Header.N03_Month    , _Width.N03_Month    , DispYMD, DataGridViewContentAlignment.MiddleCenter);
-            SetTextFormat(_Columns.N04_Day      , _Header.N04_Day      , _Width.N04_Day      , DispYMD, DataGridViewContentAlignment.MiddleCenter);
+            SetTextFormat(_Columns.N02_Year     , _Header.N02_Year     , _Width.N02_Year     , pDispYMD, DataGridViewContentAlignment.MiddleCenter);
+            SetTextFormat(_Columns.N03_Month    , _Header.N03_Month    , _Width.N03_Month    , pDispYMD, DataGridViewContentAlignment.MiddleCenter);
+            SetTextFormat(_Columns.N04_Day      , _Header.N04_Day      , _Width.N04_Day      , pDispYMD, DataGridViewContentAlignment.MiddleCenter);
             SetTextFormat(_Columns.N05_Hour     , _Header.N05_Hour     , _Width.N05_Hour     , true, DataGridViewContentAlignment.MiddleCenter);
             SetTextFormat(_Columns.N06_Min      , _Header.N06_Min      , _Width.N06_Min      , true, DataGridViewContentAlignment.MiddleCenter);
             SetTextFormat(_Columns.N07_Sec      , _Header.N07_Sec      , _Width.N07_Sec      , true, DataGridViewContentAlignment.MiddleCenter);
@@ -153,9 +153,9 @@ namespace WhiteCapture.WcMain.ViewModel
             SetTextFormat(_Columns.N10_Height   , _Header.N10_Height   , _Width.N10_Height   , false, DataGridViewContentAlignment.MiddleCenter);
 
             mDtGdView.Columns[_Columns.N01_Num].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            if (DispYMD) mDtGdView.Columns[_Columns.N02_Year].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            if (DispYMD) mDtGdView.Columns[_Columns.N03_Month].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            if (DispYMD) mDtGdView.Columns[_Columns.N04_Day].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            if (pDispYMD) mDtGdView.Columns[_Columns.N02_Year].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            if (pDispYMD) mDtGdView.Columns[_Columns.N03_Month].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            if (pDispYMD) mDtGdView.Columns[_Columns.N04_Day].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             mDtGdView.Columns[_Columns.N05_Hour].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             mDtGdView.Columns[_Columns.N06_Min].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             mDtGdView.Columns[_Columns.N07_Sec].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -181,11 +181,11 @@ namespace WhiteCapture.WcMain.ViewModel
             DataDisplay(getToday, false);
         }
 
-        public void DataLoad(int pYear, int pMonth, int pDay, bool DispYMD)
+        public void DataLoad(int pYear, int pMonth, int pDay, bool pDispYMD)
         {
             var TblCap = new TblCapture();
             var getToday = TblCap.Query_GetToday(pYear, pMonth, pDay);
-            DataDisplay(getToday, DispYMD);
+            DataDisplay(getToday, pDispYMD);
         }
 
         public override List<string> GetSelectedIdList()

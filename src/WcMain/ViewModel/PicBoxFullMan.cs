@@ -57,26 +57,26 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public void DrawImage(Image pImage)
         {
-            Bitmap bitmap1 = null;
+            Bitmap bitmap = null;
 
-            bitmap1 = new Bitmap(pImage.Width, pImage.Height);
-            Graphics g1 = Graphics.FromImage(bitmap1);
-            g1.DrawImage(pImage, 0, 0, pImage.Width, pImage.Height);
-            g1.Dispose();
+            bitmap = new Bitmap(pImage.Width, pImage.Height);
+            Graphics g = Graphics.FromImage(bitmap);
+            g.DrawImage(pImage, 0, 0, pImage.Width, pImage.Height);
+            g.Dispose();
 
             // 画像が表示されるにWindowフィット
             var mMan = new MainViewMan();
             int addHeight = mMan.GetHeight() - vwMan.GetClientSizeHeight() + pnl.Height + menu.Height;
-            if (mMan.GetHeight() < (addHeight + bitmap1.Height))
+            if (mMan.GetHeight() < (addHeight + bitmap.Height))
             {
-                mMan.SetHeight(addHeight + bitmap1.Height);
+                mMan.SetHeight(addHeight + bitmap.Height);
             }
-            if (mMan.GetWidth() < bitmap1.Width)
+            if (mMan.GetWidth() < bitmap.Width)
             {
-                mMan.SetWidth(bitmap1.Width);
+                mMan.SetWidth(bitmap.Width);
             }
             Image oldImage = picbox.Image;
-            picbox.Image = bitmap1;
+            picbox.Image = bitmap;
             oldImage?.Dispose();
         }
 
@@ -89,17 +89,17 @@ namespace WhiteCapture.WcMain.ViewModel
         {
             var captureID = ComInit.GetMainLastCapID();
             // ID存在チェック
-            var TblCap = new TblCapture();
-            if (TblCap.Query_ExistID(captureID))
+            var tblCap = new TblCapture();
+            if (tblCap.Query_ExistID(captureID))
             {
                 DispImageFile(captureID);
             }
             else
             {
-                var recCount = TblCap.GetRecCount();
+                var recCount = tblCap.GetRecCount();
                 if (recCount > 0)
                 {
-                    captureID = TblCap.Query_GetLastCaptureID();
+                    captureID = tblCap.Query_GetLastCaptureID();
                     DispImageFile(captureID);
                 }
             }

@@ -62,7 +62,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public void DrawImage(Image pImage)
         {
-            Bitmap bitmap1 = null;
+            Bitmap bitmap = null;
             int showWidth, showHeight;
 
             int offset = 2;
@@ -71,14 +71,14 @@ namespace WhiteCapture.WcMain.ViewModel
             showWidth = (int)(pImage.Width * newZoom);
             showHeight = (int)(pImage.Height * newZoom);
 
-            bitmap1 = new Bitmap(pnlpic.ClientSize.Width - offset, showHeight);
-            Graphics g1 = Graphics.FromImage(bitmap1);
+            bitmap = new Bitmap(pnlpic.ClientSize.Width - offset, showHeight);
+            Graphics g = Graphics.FromImage(bitmap);
 
-            g1.DrawImage(pImage, 0, 0, showWidth, showHeight);
-            g1.Dispose();
+            g.DrawImage(pImage, 0, 0, showWidth, showHeight);
+            g.Dispose();
 
             Image oldImage = picbox.Image;
-            picbox.Image = bitmap1;
+            picbox.Image = bitmap;
             oldImage?.Dispose();
         }
 
@@ -91,17 +91,17 @@ namespace WhiteCapture.WcMain.ViewModel
         {
             var captureID = ComInit.GetMainLastCapID();
             // ID存在チェック
-            var TblCap = new TblCapture();
-            if (TblCap.Query_ExistID(captureID))
+            var tblCap = new TblCapture();
+            if (tblCap.Query_ExistID(captureID))
             {
                 DispImageFile(captureID);
             }
             else
             {
-                var recCount = TblCap.GetRecCount();
+                var recCount = tblCap.GetRecCount();
                 if (recCount > 0)
                 {
-                    captureID = TblCap.Query_GetLastCaptureID();
+                    captureID = tblCap.Query_GetLastCaptureID();
                     DispImageFile(captureID);
                 }
             }
