@@ -19,7 +19,6 @@ namespace WhiteCapture.WcMain.Model
 		private KeyEventObserver		mKeyEventObserver;
 		private MainViewMan 			mMainViewMan;
 		private ImgBtnMan				mImgBtnMan;
-		private MainViewMan				mFMain;			//	フォームの移動
 
 		private	DispMan					mDispMan;
 
@@ -55,7 +54,6 @@ namespace WhiteCapture.WcMain.Model
 			mKeyEventObserver		= new	KeyEventObserver();
 			mMainViewMan			= new	MainViewMan();
 			mImgBtnMan				= new	ImgBtnMan();
-			mFMain					= new	MainViewMan();
 			mDispMan				= new	DispMan();
 
 			mPicManSqua				= new	PicBoxSquaMan();
@@ -109,8 +107,8 @@ namespace WhiteCapture.WcMain.Model
 			ComInit.SetShapeTodayHeight( ComInit.GetShapeTodayHeight() );
 			ComInit.SetShapeTodaySplitDist( ComInit.GetShapeTodaySplitDist() );
 
-			mFMain.SetPosition();
-			mFMain.SetPositionCap();
+			mMainViewMan.SetPosition();
+			mMainViewMan.SetPositionCap();
 
 			mKeyEventObserver.Start();	//	外部のキー入力チェック用
 
@@ -155,8 +153,8 @@ namespace WhiteCapture.WcMain.Model
 		}
 		public	void	Form_Closing()
 		{
-			mFMain.SavePosition();
-			mFMain.SavePositionCap();
+			mMainViewMan.SavePosition();
+			mMainViewMan.SavePositionCap();
 			ComInit.InitWrite();
 		}
 		public	void	Form_Move()
@@ -164,7 +162,7 @@ namespace WhiteCapture.WcMain.Model
 		}
 		public	void	Menu_Quit_Click()
 		{
-			mFMain.FormClose();
+			mMainViewMan.FormClose();
 		}
 		public	void	Menu_Search_Click()
 		{
@@ -184,8 +182,8 @@ namespace WhiteCapture.WcMain.Model
 				bakInf.SubSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwSub );
 				bakInf.SubFirstDispRowIndex	= mDtgdvwSub.FirstDisplayedScrollingRowIndex;
 				bakInf.FocusMain			= mDtgdvwMain.Focused;
-				bakInf.WinWidth			= mFMain.GetWidth();
-				bakInf.WinHeight			= mFMain.GetHeight();
+				bakInf.WinWidth			= mMainViewMan.GetWidth();
+				bakInf.WinHeight			= mMainViewMan.GetHeight();
 				bakInf.SplitDist			= view.splitContainer.SplitterDistance;
 				bakInf.MainYear			= -1;
 				bakInf.MainMonth			= -1;
@@ -365,9 +363,7 @@ namespace WhiteCapture.WcMain.Model
 		}
 		public	void	picDisp_PreviewKeyDown( PreviewKeyDownEventArgs pE )
 		{
-			Keys		key		= pE.KeyCode;
-
-			switch ( key ) {
+			switch ( pE.KeyCode ) {
 			case Keys.Back :
 				ExecBack();
 				break;
@@ -401,9 +397,7 @@ namespace WhiteCapture.WcMain.Model
 		}
 		public	void	picDispFull_PreviewKeyDown( PreviewKeyDownEventArgs pE )
 		{
-			Keys		key		= pE.KeyCode;
-
-			switch ( key ) {
+			switch ( pE.KeyCode ) {
 			case Keys.Back :
 				ExecBack();
 				break;
@@ -589,8 +583,8 @@ namespace WhiteCapture.WcMain.Model
 
 			mBakInf			= ComGlobal.gStackBackInfo.Pop();
 
-			mFMain.SetWidth( mBakInf.WinWidth );
-			mFMain.SetHeight( mBakInf.WinHeight );
+			mMainViewMan.SetWidth( mBakInf.WinWidth );
+			mMainViewMan.SetHeight( mBakInf.WinHeight );
 
 			view.splitContainer.SplitterDistance	= mBakInf.SplitDist;
 
@@ -646,8 +640,6 @@ namespace WhiteCapture.WcMain.Model
 
 					mPicManSqua.DispImage( true );
 					if ( mPicManSqua.DispImageFile( mBakInf.CaptureID ) == true ) {
-						MainViewMan	mMainViewMan	= new MainViewMan();
-
 						int		 winheight	= mPicManSqua.GetWindowFitPictureHeight();
 
 						if ( winheight > mMainViewMan.GetHeight() ) {
@@ -684,8 +676,8 @@ namespace WhiteCapture.WcMain.Model
 			bakInf.SubSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwSub );
 			bakInf.SubFirstDispRowIndex	= mDtgdvwSub.FirstDisplayedScrollingRowIndex;
 			bakInf.FocusMain			= mDtgdvwMain.Focused;
-			bakInf.WinWidth			= mFMain.GetWidth();
-			bakInf.WinHeight			= mFMain.GetHeight();
+			bakInf.WinWidth			= mMainViewMan.GetWidth();
+			bakInf.WinHeight			= mMainViewMan.GetHeight();
 			bakInf.SplitDist			= view.splitContainer.SplitterDistance;
 
 			ComInit.enuListStatus	preStatus = ComInit.GetMainListStatus();
@@ -759,8 +751,8 @@ namespace WhiteCapture.WcMain.Model
 
 					mImgBtnMan.ActiveBtnView();
 
-					mFMain.SetHeight( mPicManFull.GetPictureHeight() );
-					mFMain.SetWidth( mPicManFull.GetPictureWidth() );
+					mMainViewMan.SetHeight( mPicManFull.GetPictureHeight() );
+					mMainViewMan.SetWidth( mPicManFull.GetPictureWidth() );
 
 					ComFnc.EndUpdate( view );
 
@@ -791,8 +783,8 @@ namespace WhiteCapture.WcMain.Model
 
 					mPicManFull.DispImage( true );
 					if ( mPicManFull.DispImageFile( preCaptureId ) == true ) {
-						mFMain.SetHeight( mPicManFull.GetPictureHeight() );
-						mFMain.SetWidth( mPicManFull.GetPictureWidth() );
+						mMainViewMan.SetHeight( mPicManFull.GetPictureHeight() );
+						mMainViewMan.SetWidth( mPicManFull.GetPictureWidth() );
 					}
 					mImgBtnMan.ActiveBtnView();
 

@@ -419,7 +419,6 @@ namespace WhiteCapture.WcMain.ViewModel
 				PicBoxSquaMan picBoxSquaMan = new PicBoxSquaMan();
 				if (picBoxSquaMan.DispImageFile(sCaptureID))
 				{
-					MainViewMan mMainViewMan = new MainViewMan();
 					int fitHeight = picBoxSquaMan.GetWindowFitPictureHeight();
 					if (fitHeight > mMainViewMan.GetHeight())
 					{
@@ -495,7 +494,6 @@ namespace WhiteCapture.WcMain.ViewModel
 			picBoxSquaMan.DispImageFile(sCaptureID);
 
 			// ウインドウサイズ調整（正方形表示中は行わない）
-			MainViewMan mMainViewMan = new MainViewMan();
 			if (!ComGlobal.gIsSquare)
 			{
 				// 表示幅調整
@@ -579,7 +577,6 @@ namespace WhiteCapture.WcMain.ViewModel
 		/// </summary>
 		public void ShapeYear()
 		{
-			MainViewMan mMainViewMan = new MainViewMan();
 			mMainViewMan.SetWidth(ComInit.GetShapeYearWidth());
 			mMainViewMan.SetHeight(ComInit.GetShapeYearHeight());
 			this.splitc.SetSplitDist(ComInit.GetShapeYearSplitDist());
@@ -590,7 +587,6 @@ namespace WhiteCapture.WcMain.ViewModel
 		/// </summary>
 		public void ShapeMonth()
 		{
-			MainViewMan mMainViewMan = new MainViewMan();
 			mMainViewMan.SetWidth(ComInit.GetShapeMonthWidth());
 			mMainViewMan.SetHeight(ComInit.GetShapeMonthHeight());
 			this.splitc.SetSplitDist(ComInit.GetShapeMonthSplitDist());
@@ -601,7 +597,6 @@ namespace WhiteCapture.WcMain.ViewModel
 		/// </summary>
 		public void ShapeDay()
 		{
-			MainViewMan mMainViewMan = new MainViewMan();
 			mMainViewMan.SetWidth(ComInit.GetShapeDayWidth());
 			mMainViewMan.SetHeight(ComInit.GetShapeDayHeight());
 			this.splitc.SetSplitDist(ComInit.GetShapeDaySplitDist());
@@ -612,7 +607,6 @@ namespace WhiteCapture.WcMain.ViewModel
 		/// </summary>
 		public void ShapeToday()
 		{
-			MainViewMan mMainViewMan = new MainViewMan();
 			mMainViewMan.SetWidth(ComInit.GetShapeTodayWidth());
 			mMainViewMan.SetHeight(ComInit.GetShapeTodayHeight());
 			this.splitc.SetSplitDist(ComInit.GetShapeTodaySplitDist());
@@ -675,14 +669,14 @@ namespace WhiteCapture.WcMain.ViewModel
 			this.view.picDispFull.Visible = false;
 			
 			// 自動撮影
-			bool ini_HU = (ComInit.GetCheckLineHorU() ? true : false);
+			int ini_HU = (ComInit.GetCheckLineHorU() ? 1 : 0);
 			int ini_HM = (ComInit.GetCheckLineHorM() ? 1 : 0);
 			int ini_HD = (ComInit.GetCheckLineHorD() ? 1 : 0);
 			int ini_VL = (ComInit.GetCheckLineVerL() ? 1 : 0);
 			int ini_VC = (ComInit.GetCheckLineVerC() ? 1 : 0);
 			int ini_VR = (ComInit.GetCheckLineVerR() ? 1 : 0);
 
-			if (((ini_HU ? 1 : 0) + ini_HM + ini_HD + ini_VL + ini_VC + ini_VR) == 0)
+			if ((ini_HU + ini_HM + ini_HD + ini_VL + ini_VC + ini_VR) == 0)
 			{
 				this.view.MenuSquare_Capture.Visible = true;
 				this.view.MenuSquare_AutoCapture.Visible = false;
@@ -729,10 +723,6 @@ namespace WhiteCapture.WcMain.ViewModel
 			ComInit.SetMainLastCapID(fileNm);
 
 			// スクリーンキャプチャ
-			int capW, capH;
-			capW = mMainViewMan.GetWidth();
-			capH = mMainViewMan.GetHeight();
-
 			CaptureWork.PictureInfo pi = CaptureWork.GetSquareImage(now, mLT_X, mLT_Y, mRB_X, mRB_Y);
 
 			TblCapture tblCapture = new TblCapture();
@@ -755,7 +745,7 @@ namespace WhiteCapture.WcMain.ViewModel
 
 			imgBtnMan.SelectActiveBtn();
 
-			new ImgBtnMan().ExistCaptureImage();
+			imgBtnMan.ExistCaptureImage();
 		}
 
 		/// <summary>
@@ -778,15 +768,12 @@ namespace WhiteCapture.WcMain.ViewModel
 			GraphicsPath path = new GraphicsPath();
 
 			// 撮影領域
-			int capW = mMainViewMan.GetWidth();
-			int capH = mMainViewMan.GetHeight();
-
 			int w1 = (mMainViewMan.GetWidth() - mPosMinusWidth) / 4;
 			int h1 = (mMainViewMan.GetHeight() - mPosMinusHeight) / 4;
 			int menuHeight = view.menuStripSquare.Height;
 
 			// 自動撮影
-			bool ini_HU = (ComInit.GetCheckLineHorU() ? true : false);
+			int ini_HU = (ComInit.GetCheckLineHorU() ? 1 : 0);
 			int ini_HM = (ComInit.GetCheckLineHorM() ? 1 : 0);
 			int ini_HD = (ComInit.GetCheckLineHorD() ? 1 : 0);
 			int ini_VL = (ComInit.GetCheckLineVerL() ? 1 : 0);
@@ -802,7 +789,7 @@ namespace WhiteCapture.WcMain.ViewModel
 			mDiffFlag = false;
 
 			// 水平線
-			if ((ini_HU ? 1 : 0) == 1)
+			if (ini_HU == 1)
 			{
 				// 水平線・上
 				if (bmpNowHU != null)
@@ -833,7 +820,7 @@ namespace WhiteCapture.WcMain.ViewModel
 							if (bmpNowHU.GetPixel(x,0) != bmpBefHU.GetPixel(x,0))
 							{
 								diffP = diffP + 1;
-								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowHU.Width))) >= permitP)
+								if ((int)(100.0 * ((float)diffP / bmpNowHU.Width)) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -882,7 +869,7 @@ namespace WhiteCapture.WcMain.ViewModel
 							if (bmpNowHM.GetPixel(x,0) != bmpBefHM.GetPixel(x,0))
 							{
 								diffP = diffP + 1;
-								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowHM.Width))) >= permitP)
+								if ((int)(100.0 * ((float)diffP / bmpNowHM.Width)) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -931,7 +918,7 @@ namespace WhiteCapture.WcMain.ViewModel
 							if (bmpNowHD.GetPixel(x,0) != bmpBefHD.GetPixel(x,0))
 							{
 								diffP = diffP + 1;
-								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowHD.Width))) >= permitP)
+								if ((int)(100.0 * ((float)diffP / bmpNowHD.Width)) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -981,7 +968,7 @@ namespace WhiteCapture.WcMain.ViewModel
 							if (bmpNowVL.GetPixel(0, y) != bmpBefVL.GetPixel(0, y))
 							{
 								diffP = diffP + 1;
-								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowVL.Height))) >= permitP)
+								if ((int)(100.0 * ((float)diffP / bmpNowVL.Height)) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -1030,7 +1017,7 @@ namespace WhiteCapture.WcMain.ViewModel
 							if (bmpNowVC.GetPixel(0, y) != bmpBefVC.GetPixel(0, y))
 							{
 								diffP = diffP + 1;
-								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowVC.Height))) >= permitP)
+								if ((int)(100.0 * ((float)diffP / bmpNowVC.Height)) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -1079,7 +1066,7 @@ namespace WhiteCapture.WcMain.ViewModel
 							if (bmpNowVR.GetPixel(0, y) != bmpBefVR.GetPixel(0, y))
 							{
 								diffP = diffP + 1;
-								if ((int)(100.0 * ((float)(diffP) / (float)(bmpNowVR.Height))) >= permitP)
+								if ((int)(100.0 * ((float)diffP / bmpNowVR.Height)) >= permitP)
 								{
 									mDiffFlag = true;
 									break;
@@ -1205,7 +1192,7 @@ namespace WhiteCapture.WcMain.ViewModel
 				mRB_Y = mLT_Y + mMainViewMan.GetHeight() - mPosMinusHeight - 2;
 
 				// 自動撮影
-				bool ini_HU = (ComInit.GetCheckLineHorU() ? true : false);
+				int ini_HU = (ComInit.GetCheckLineHorU() ? 1 : 0);
 				int ini_HM = (ComInit.GetCheckLineHorM() ? 1 : 0);
 				int ini_HD = (ComInit.GetCheckLineHorD() ? 1 : 0);
 				int ini_VL = (ComInit.GetCheckLineVerL() ? 1 : 0);
@@ -1213,7 +1200,7 @@ namespace WhiteCapture.WcMain.ViewModel
 				int ini_VR = (ComInit.GetCheckLineVerR() ? 1 : 0);
 
 				GraphicsPath path = new GraphicsPath();
-				if (((ini_HU ? 1 : 0) + ini_HM + ini_HD + ini_VL + ini_VC + ini_VR) == 0)
+				if ((ini_HU + ini_HM + ini_HD + ini_VL + ini_VC + ini_VR) == 0)
 				{
 					DrawSolidAddRectangle(path);
 				}

@@ -175,17 +175,12 @@ namespace WhiteCapture.WcMain.ViewModel
             int year = now.Year;
             int month = now.Month;
             int day = now.Day;
-            var TblCap = new TblCapture();
-            var getToday = TblCap.Query_GetToday(year, month, day);
-
-            DataDisplay(getToday, false);
+            DataDisplay(new TblCapture().Query_GetToday(year, month, day), false);
         }
 
         public void DataLoad(int pYear, int pMonth, int pDay, bool pDispYMD)
         {
-            var TblCap = new TblCapture();
-            var getToday = TblCap.Query_GetToday(pYear, pMonth, pDay);
-            DataDisplay(getToday, pDispYMD);
+            DataDisplay(new TblCapture().Query_GetToday(pYear, pMonth, pDay), pDispYMD);
         }
 
         public override List<string> GetSelectedIdList()
@@ -220,22 +215,16 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public void DataSearch(System.DateTime pStartDate, System.DateTime pEndDate)
         {
-            var TblCap = new TblCapture();
-            var getRecords = TblCap.Query_SearchYMD(pStartDate, pEndDate);
-            DataDisplay(getRecords, true);
+            DataDisplay(new TblCapture().Query_SearchYMD(pStartDate, pEndDate), true);
         }
         public void DataSearch(string pTitle)
         {
-            var TblCap = new TblCapture();
-            var getRecords = TblCap.Query_SearchTitle(pTitle);
-            DataDisplay(getRecords, true);
+            DataDisplay(new TblCapture().Query_SearchTitle(pTitle), true);
         }
 
         public void DataSearch(System.DateTime pStartDate, System.DateTime pEndDate, string pTitle)
         {
-            var TblCap = new TblCapture();
-            var getRecords = TblCap.Query_SearchYmdTitle(pStartDate, pEndDate, pTitle);
-            DataDisplay(getRecords, true);
+            DataDisplay(new TblCapture().Query_SearchYmdTitle(pStartDate, pEndDate, pTitle), true);
         }
 
         private void DataDisplay(WcDtTbl pWcDtTbl, bool pDispYMD)

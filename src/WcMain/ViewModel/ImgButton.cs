@@ -72,10 +72,7 @@ namespace WhiteCapture.WcMain.ViewModel
                     mImgBtn = mImgWorking;
                     mBitmap = new Bitmap(mImgBtn);
 
-                    using (Pen p = new Pen(Color.Black, 1))
-                    {
-                        pEvent.Graphics.DrawImage(mBitmap, 1, 1, Width - 2, Height - 2);
-                    }
+                    pEvent.Graphics.DrawImage(mBitmap, 1, 1, Width - 2, Height - 2);
                     return;
                 }
 
@@ -199,7 +196,6 @@ namespace WhiteCapture.WcMain.ViewModel
         {
             mWorking = pOn;
             this.Refresh();
-            return;
         }
 
         public Boolean IsWorking()

@@ -57,23 +57,20 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public void DrawImage(Image pImage)
         {
-            Bitmap bitmap = null;
-
-            bitmap = new Bitmap(pImage.Width, pImage.Height);
+            Bitmap bitmap = new Bitmap(pImage.Width, pImage.Height);
             Graphics g = Graphics.FromImage(bitmap);
             g.DrawImage(pImage, 0, 0, pImage.Width, pImage.Height);
             g.Dispose();
 
             // 画像が表示されるにWindowフィット
-            var mMan = new MainViewMan();
-            int addHeight = mMan.GetHeight() - vwMan.GetClientSizeHeight() + pnl.Height + menu.Height;
-            if (mMan.GetHeight() < (addHeight + bitmap.Height))
+            int addHeight = vwMan.GetHeight() - vwMan.GetClientSizeHeight() + pnl.Height + menu.Height;
+            if (vwMan.GetHeight() < (addHeight + bitmap.Height))
             {
-                mMan.SetHeight(addHeight + bitmap.Height);
+                vwMan.SetHeight(addHeight + bitmap.Height);
             }
-            if (mMan.GetWidth() < bitmap.Width)
+            if (vwMan.GetWidth() < bitmap.Width)
             {
-                mMan.SetWidth(bitmap.Width);
+                vwMan.SetWidth(bitmap.Width);
             }
             Image oldImage = picbox.Image;
             picbox.Image = bitmap;

@@ -62,7 +62,6 @@ namespace WhiteCapture.WcMain.ViewModel
 
         public void DrawImage(Image pImage)
         {
-            Bitmap bitmap = null;
             int showWidth, showHeight;
 
             int offset = 2;
@@ -71,7 +70,7 @@ namespace WhiteCapture.WcMain.ViewModel
             showWidth = (int)(pImage.Width * newZoom);
             showHeight = (int)(pImage.Height * newZoom);
 
-            bitmap = new Bitmap(pnlpic.ClientSize.Width - offset, showHeight);
+            Bitmap bitmap = new Bitmap(pnlpic.ClientSize.Width - offset, showHeight);
             Graphics g = Graphics.FromImage(bitmap);
 
             g.DrawImage(pImage, 0, 0, showWidth, showHeight);
@@ -154,7 +153,7 @@ namespace WhiteCapture.WcMain.ViewModel
         /// <returns></returns>
         public int GetWindowFitPictureWidth()
         {
-            var mMan = new MainViewMan();
+            MainViewMan vwMan = new MainViewMan();
             var operationDispPanelWidth = view.Width - split.Width;
             var dividerWidth = split.Width - (split.Panel1.Width + split.Panel2.Width);
             int windowFitPicWidth = operationDispPanelWidth /* operationPanel*/ + //表示領域以外のパネル幅
@@ -162,13 +161,13 @@ namespace WhiteCapture.WcMain.ViewModel
                         split.Panel1.Width + //リスト表示パネル幅
                         GetPicImageWidth(); //画像の幅
 
-            if (windowFitPicWidth > mMan.GetWidth())
+            if (windowFitPicWidth > vwMan.GetWidth())
             {
                 return windowFitPicWidth;
             }
             else
             {
-                return mMan.GetWidth();
+                return vwMan.GetWidth();
             }
         }
 

@@ -170,8 +170,7 @@ namespace WhiteCapture.WcSearch.Model
                     lDtGdVwToday.DataSearch(pSearchStart, pSearchEnd);
                     break;
                 case ComInit.enuSearchKind.TITLE:
-                    string lSearchTitle = pSearchTitle; //一応、念のため
-                    lDtGdVwToday.DataSearch(lSearchTitle);
+                    lDtGdVwToday.DataSearch(pSearchTitle);
                     break;
                 case ComInit.enuSearchKind.BOTH:
                     lDtGdVwToday.DataSearch(pSearchStart, pSearchEnd, pSearchTitle);
