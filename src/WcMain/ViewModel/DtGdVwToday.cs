@@ -166,7 +166,7 @@ namespace WhiteCapture.WcMain.ViewModel
             mDtGdView.Columns[_Columns.N00_CaptureID].SortMode = DataGridViewColumnSortMode.Automatic;
 
             //タイトル列自動拡張
-            mDtGdView.Columns[8].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            mDtGdView.Columns[_Columns.N08_Title].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
         public override void DataLoad()

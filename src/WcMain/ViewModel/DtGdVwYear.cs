@@ -48,8 +48,8 @@ namespace WhiteCapture.WcMain.ViewModel
             // ソート状態
             mDtGdView.Columns[_Columns.N00_Year].SortMode = DataGridViewColumnSortMode.Automatic;
 
-            mDtGdView.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            mDtGdView.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            mDtGdView.Columns[_Columns.N00_Year].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            mDtGdView.Columns[_Columns.N01_Count].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
         /// <summary>
