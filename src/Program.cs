@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Windows.Forms;
 using WhiteCapture.WcMain.View;
 
 namespace WhiteCapture
@@ -13,18 +14,18 @@ namespace WhiteCapture
         static void Main()
         {
             //多重起動チェック
-            Process[] process = System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName);
+            Process[] process = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
             if (process.Length > 1)
             {
-                System.Windows.Forms.MessageBox.Show("多重起動はできません!", "警告", System.Windows.Forms.MessageBoxButtons.OK);
+                MessageBox.Show("多重起動はできません!", "警告", MessageBoxButtons.OK);
                 return;
             }
 
             try
             {
-                System.Windows.Forms.Application.EnableVisualStyles();
-                System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-                System.Windows.Forms.Application.Run(new WhiteCaptureMainView());
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+                Application.Run(new WhiteCaptureMainView());
             }
             catch (Exception)
             {

@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Resources;
-using System.Windows.Forms;
 
 using WhiteCapture.WcMain.View;
-using WhiteCapture.WcMain.Model;
 using WhiteCapture.WcMain.ViewModel;
 
 namespace WhiteCapture.Common.Model

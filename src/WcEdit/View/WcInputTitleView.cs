@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using WhiteCapture.WcEdit.Model;
 
 namespace WhiteCapture.WcEdit.View

@@ -4,10 +4,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using WhiteCapture.Common;
-using WhiteCapture.Common.Model;
 using WhiteCapture.Common.ViewModel;
 using WhiteCapture.WcMain.View;
 using WhiteCapture.WcMain.ViewModel;
+using WhiteCapture.WcSearch.Model;
 
 
 
@@ -424,7 +424,7 @@ namespace WhiteCapture.WcMain.Model
 
                                 // 検索結果の戻る情報スタックから情報取得して、また検索
                                 ComGlobal.BackInfo backInfo = ComGlobal.gStackBackInfo.Peek();
-                                WhiteCapture.WcSearch.Model.WcSearchModel.DispSearchResult(backInfo.SearchStartTime, backInfo.SearchEndTime, backInfo.SearchTitle);
+                                WcSearchModel.DispSearchResult(backInfo.SearchStartTime, backInfo.SearchEndTime, backInfo.SearchTitle);
 
                                 if (selIndex == 0)
                                 {
@@ -456,7 +456,7 @@ namespace WhiteCapture.WcMain.Model
 
                             // 検索結果の戻る情報スタックから情報取得して、また検索
                             ComGlobal.BackInfo backInfo = ComGlobal.gStackBackInfo.Peek();
-                            WhiteCapture.WcSearch.Model.WcSearchModel.DispSearchResult(backInfo.SearchStartTime, backInfo.SearchEndTime, backInfo.SearchTitle);
+                            WcSearchModel.DispSearchResult(backInfo.SearchStartTime, backInfo.SearchEndTime, backInfo.SearchTitle);
 
                             if (selIndex == 0)
                             {

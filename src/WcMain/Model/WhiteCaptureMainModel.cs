@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;

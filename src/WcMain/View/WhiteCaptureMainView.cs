@@ -8,7 +8,6 @@
  * and toolbar buttons for the same action call the same model method.
  */
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using WhiteCapture.Common;
 using WhiteCapture.Common.Model;
 using WhiteCapture.WcMain.Model;
+using WhiteCapture.WcMain.View;
 
 namespace WhiteCapture.WcMain.ViewModel
 {
@@ -21,7 +22,7 @@ namespace WhiteCapture.WcMain.ViewModel
 		private const int linWidth = 5;
 
 		// フォーム及び部品
-		WhiteCapture.WcMain.View.WhiteCaptureMainView view;
+		WhiteCaptureMainView view;
 		MainViewMan mMainViewMan;
 		DataGridView dtgdvwMain;
 		DataGridView dtgdvwSub;
@@ -49,7 +50,7 @@ namespace WhiteCapture.WcMain.ViewModel
 				this.SplitDist		= 0;
 			}
 
-			public void SetWinToMenuInfo(DispMan.BackMenuInfo pBackMenuInfo, WhiteCapture.WcMain.View.WhiteCaptureMainView pView)
+			public void SetWinToMenuInfo(BackMenuInfo pBackMenuInfo, WhiteCaptureMainView pView)
 			{
 				pBackMenuInfo.WindowWidth		= pView.Width;
 				pBackMenuInfo.WindowHeight		= pView.Height;
@@ -57,7 +58,7 @@ namespace WhiteCapture.WcMain.ViewModel
 				pBackMenuInfo.IsDataIn			= true;
 			}
 
-			public void SetMenuToWinInfo(WhiteCapture.WcMain.View.WhiteCaptureMainView pView, DispMan.BackMenuInfo pBackMenuInfo)
+			public void SetMenuToWinInfo(WhiteCaptureMainView pView, BackMenuInfo pBackMenuInfo)
 			{
 				if (pBackMenuInfo.IsDataIn)
 				{
@@ -87,14 +88,14 @@ namespace WhiteCapture.WcMain.ViewModel
 				this.WindowHeight	= 0;
 			}
 
-			public void SetWinToSquaInfo(DispMan.BackSquareInfo pBackSquareInfo, WhiteCapture.WcMain.View.WhiteCaptureMainView pView)
+			public void SetWinToSquaInfo(BackSquareInfo pBackSquareInfo, WhiteCaptureMainView pView)
 			{
 				pBackSquareInfo.WindowWidth		= pView.Width;
 				pBackSquareInfo.WindowHeight	= pView.Height;
 				pBackSquareInfo.IsDataIn		= true;
 			}
 
-			public void SetSquaToWinInfo(WhiteCapture.WcMain.View.WhiteCaptureMainView pView, DispMan.BackSquareInfo pBackSquareInfo)
+			public void SetSquaToWinInfo(WhiteCaptureMainView pView, BackSquareInfo pBackSquareInfo)
 			{
 				if (pBackSquareInfo.IsDataIn)
 				{
@@ -136,7 +137,7 @@ namespace WhiteCapture.WcMain.ViewModel
 		/// </summary>
 		public DispMan()
 		{
-			this.view				= WhiteCapture.WcMain.View.WhiteCaptureMainView.View;
+			this.view				= WhiteCaptureMainView.View;
 			this.mMainViewMan		= new MainViewMan();
 			this.dtgdvwMain			= this.view.dataGridViewMain;
 			this.dtgdvwSub			= this.view.dataGridViewSub;
@@ -797,7 +798,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHU.Dispose();
 					bmpNowHU = null;
 				}
-				bmpNowHU = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 + menuHeight + 2, w1 * 4, h1 + menuHeight + 2 + 1);
+				bmpNowHU = ComFnc.GetAreaBitmap(WhiteCaptureMainView.View, 0, h1 + menuHeight + 2, w1 * 4, h1 + menuHeight + 2 + 1);
 				// 枠の大きさが変わって線の長さが違う時は比べない（以下の線も同じ）
 				if (bmpBefHU != null && bmpBefHU.Size == bmpNowHU.Size)
 				{
@@ -847,7 +848,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHM.Dispose();
 					bmpNowHM = null;
 				}
-				bmpNowHM = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 2 + menuHeight + 2, w1 * 4, h1 * 2 + menuHeight + 2 + 1);
+				bmpNowHM = ComFnc.GetAreaBitmap(WhiteCaptureMainView.View, 0, h1 * 2 + menuHeight + 2, w1 * 4, h1 * 2 + menuHeight + 2 + 1);
 				if (bmpBefHM != null && bmpBefHM.Size == bmpNowHM.Size)
 				{
 					if (permitP == 0)
@@ -896,7 +897,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowHD.Dispose();
 					bmpNowHD = null;
 				}
-				bmpNowHD = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, 0, h1 * 3 + menuHeight + 2, w1 * 4, h1 * 3 + menuHeight + 2 + 1);
+				bmpNowHD = ComFnc.GetAreaBitmap(WhiteCaptureMainView.View, 0, h1 * 3 + menuHeight + 2, w1 * 4, h1 * 3 + menuHeight + 2 + 1);
 				if (bmpBefHD != null && bmpBefHD.Size == bmpNowHD.Size)
 				{
 					if (permitP == 0)
@@ -946,7 +947,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVL.Dispose();
 					bmpNowVL = null;
 				}
-				bmpNowVL = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1, menuHeight + 2, w1 + 1, menuHeight + 4 * h1 + 2);
+				bmpNowVL = ComFnc.GetAreaBitmap(WhiteCaptureMainView.View, w1, menuHeight + 2, w1 + 1, menuHeight + 4 * h1 + 2);
 				if (bmpBefVL != null && bmpBefVL.Size == bmpNowVL.Size)
 				{
 					if (permitP == 0)
@@ -995,7 +996,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVC.Dispose();
 					bmpNowVC = null;
 				}
-				bmpNowVC = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 2, menuHeight + 2, w1 * 2 + 1, menuHeight + 4 * h1 + 2);
+				bmpNowVC = ComFnc.GetAreaBitmap(WhiteCaptureMainView.View, w1 * 2, menuHeight + 2, w1 * 2 + 1, menuHeight + 4 * h1 + 2);
 				if (bmpBefVC != null && bmpBefVC.Size == bmpNowVC.Size)
 				{
 					if (permitP == 0)
@@ -1044,7 +1045,7 @@ namespace WhiteCapture.WcMain.ViewModel
 					bmpNowVR.Dispose();
 					bmpNowVR = null;
 				}
-				bmpNowVR = ComFnc.GetAreaBitmap(WhiteCapture.WcMain.View.WhiteCaptureMainView.View, w1 * 3, menuHeight + 2, w1 * 3 + 1, menuHeight + 4 * h1 + 2);
+				bmpNowVR = ComFnc.GetAreaBitmap(WhiteCaptureMainView.View, w1 * 3, menuHeight + 2, w1 * 3 + 1, menuHeight + 4 * h1 + 2);
 				if (bmpBefVR != null && bmpBefVR.Size == bmpNowVR.Size)
 				{
 					if (permitP == 0)

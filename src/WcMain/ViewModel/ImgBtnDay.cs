@@ -1,5 +1,3 @@
-using WhiteCapture.WcMain.View;
-
 namespace WhiteCapture.WcMain.ViewModel
 {
     public class ImgBtnDay :ImgBtnBase

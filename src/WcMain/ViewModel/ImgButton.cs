@@ -8,18 +8,18 @@ namespace WhiteCapture.WcMain.ViewModel
     {
         #region private
 
-        private System.Drawing.Image mImgBase = WhiteCapture.Properties.Resources.Set_N;
-        private System.Drawing.Image mImgBtn;
+        private Image mImgBase = Properties.Resources.Set_N;
+        private Image mImgBtn;
 
-        private System.Drawing.Image mImgPrev;
+        private Image mImgPrev;
 
         // マウスオンイメージ
-        private System.Drawing.Image mImgMouse;
-        private System.Drawing.Image mImgFocus;
-        private System.Drawing.Image mImgDisEnable;
-        private System.Drawing.Image mImgWorking;
+        private Image mImgMouse;
+        private Image mImgFocus;
+        private Image mImgDisEnable;
+        private Image mImgWorking;
 
-        private System.Drawing.Bitmap mBitmap;
+        private Bitmap mBitmap;
 
         /// <summary>
         /// 実行中

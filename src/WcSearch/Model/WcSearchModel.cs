@@ -1,9 +1,7 @@
 using System;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 using WhiteCapture.Common;
-using WhiteCapture.Common.Model;
 
 using WhiteCapture.WcMain.View;
 using WhiteCapture.WcMain.ViewModel;

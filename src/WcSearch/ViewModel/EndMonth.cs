@@ -1,4 +1,3 @@
-using WhiteCapture.Common.ViewModel;
 using WhiteCapture.WcSearch.Model;
 
 

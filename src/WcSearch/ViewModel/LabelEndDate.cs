@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-
-using WhiteCapture.Common;
 using WhiteCapture.Common.ViewModel;
 using WhiteCapture.WcSearch.View;
 

@@ -35,24 +35,24 @@ namespace WhiteCapture.WcSearch.ViewModel
         {
             ClearItem();
 
-            for (int idx = 0; idx < Common.ComCst.ComboBoxYearList.Count; idx++)
+            for (int idx = 0; idx < ComCst.ComboBoxYearList.Count; idx++)
                 if (idx >= pStartYear.GetSelectIndex())
-                    AddItem(Common.ComCst.ComboBoxYearList[idx]);
+                    AddItem(ComCst.ComboBoxYearList[idx]);
         }
         public void Initial()
         {
             ClearItem();
 
-            AddItem(Common.ComCst.ComboBoxYearList);
+            AddItem(ComCst.ComboBoxYearList);
         }
 
         public void Reset(comboBoxStartYear pStartYear)
         {
             ClearItem();
 
-            for (int idx = 0; idx < Common.ComCst.ComboBoxYearList.Count; idx++)
+            for (int idx = 0; idx < ComCst.ComboBoxYearList.Count; idx++)
                 if (idx >= pStartYear.GetSelectIndex())
-                    AddItem(Common.ComCst.ComboBoxYearList[idx]);
+                    AddItem(ComCst.ComboBoxYearList[idx]);
         }
         public void Set(string pYear)
         {
@@ -80,24 +80,24 @@ namespace WhiteCapture.WcSearch.ViewModel
         {
             ClearItem();
 
-            for (int idx = 0; idx < Common.ComCst.ComboBoxMonthList.Count; idx++)
+            for (int idx = 0; idx < ComCst.ComboBoxMonthList.Count; idx++)
                 if (idx >= pStartMonth.GetSelectIndex())
-                    AddItem(Common.ComCst.ComboBoxMonthList[idx]);
+                    AddItem(ComCst.ComboBoxMonthList[idx]);
         }
         public void Initial()
         {
             ClearItem();
 
-            AddItem(Common.ComCst.ComboBoxMonthList);
+            AddItem(ComCst.ComboBoxMonthList);
         }
 
         public void Reset(comboBoxStartMonth pStartMonth)
         {
             ClearItem();
 
-            for (int idx = 0; idx < Common.ComCst.ComboBoxMonthList.Count; idx++)
+            for (int idx = 0; idx < ComCst.ComboBoxMonthList.Count; idx++)
                 if (idx >= pStartMonth.GetSelectIndex())
-                    AddItem(Common.ComCst.ComboBoxMonthList[idx]);
+                    AddItem(ComCst.ComboBoxMonthList[idx]);
         }
         public void Set(string pMonth)
         {
@@ -125,24 +125,24 @@ namespace WhiteCapture.WcSearch.ViewModel
         {
             ClearItem();
 
-            for (int idx = 0; idx < Common.ComCst.ComboBoxDayList.Count; idx++)
+            for (int idx = 0; idx < ComCst.ComboBoxDayList.Count; idx++)
                 if (idx >= pStartDay.GetSelectIndex())
-                    AddItem(Common.ComCst.ComboBoxDayList[idx]);
+                    AddItem(ComCst.ComboBoxDayList[idx]);
         }
         public void Initial()
         {
             ClearItem();
 
-            AddItem(Common.ComCst.ComboBoxDayList);
+            AddItem(ComCst.ComboBoxDayList);
         }
 
         public void Reset(comboBoxStartDay pStartDay)
         {
             ClearItem();
 
-            for (int idx = 0; idx < Common.ComCst.ComboBoxDayList.Count; idx++)
+            for (int idx = 0; idx < ComCst.ComboBoxDayList.Count; idx++)
                 if (idx >= pStartDay.GetSelectIndex())
-                    AddItem(Common.ComCst.ComboBoxDayList[idx]);
+                    AddItem(ComCst.ComboBoxDayList[idx]);
         }
         public void Set(string pDay)
         {
@@ -171,12 +171,12 @@ namespace WhiteCapture.WcSearch.ViewModel
         {
             ClearItem();
 
-            AddItem(Common.ComCst.ComboBoxYearList);
+            AddItem(ComCst.ComboBoxYearList);
         }
         public void Set(string pYear)
         {
-            for (int idx = 0; idx < Common.ComCst.ComboBoxYearList.Count; idx++)
-                if (Common.ComCst.ComboBoxYearList[idx] == pYear)
+            for (int idx = 0; idx < ComCst.ComboBoxYearList.Count; idx++)
+                if (ComCst.ComboBoxYearList[idx] == pYear)
                 {
                     SetSelectIndex(idx);
                     break;
@@ -198,12 +198,12 @@ namespace WhiteCapture.WcSearch.ViewModel
         {
             ClearItem();
 
-            AddItem(Common.ComCst.ComboBoxMonthList);
+            AddItem(ComCst.ComboBoxMonthList);
         }
         public void Set(string pMonth)
         {
-            for (int idx = 0; idx < Common.ComCst.ComboBoxMonthList.Count; idx++)
-                if(Common.ComCst.ComboBoxMonthList[idx] == pMonth)
+            for (int idx = 0; idx < ComCst.ComboBoxMonthList.Count; idx++)
+                if(ComCst.ComboBoxMonthList[idx] == pMonth)
                 {
                     SetSelectIndex(idx);
                     break;
@@ -225,12 +225,12 @@ namespace WhiteCapture.WcSearch.ViewModel
         {
             ClearItem();
 
-            AddItem(Common.ComCst.ComboBoxDayList);
+            AddItem(ComCst.ComboBoxDayList);
         }
         public void Set(string pDay)
         {
-            for (int idx = 0; idx < Common.ComCst.ComboBoxDayList.Count; idx++)
-                if (Common.ComCst.ComboBoxDayList[idx] == pDay)
+            for (int idx = 0; idx < ComCst.ComboBoxDayList.Count; idx++)
+                if (ComCst.ComboBoxDayList[idx] == pDay)
                 {
                     SetSelectIndex(idx);
                     break;
@@ -279,7 +279,7 @@ namespace WhiteCapture.WcSearch.ViewModel
 
         public void Initial()
         {
-            switch (Common.ComInit.GetSearchKind())
+            switch (ComInit.GetSearchKind())
             {
                 case ComInit.enuSearchKind.TERM:
                     

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using WhiteCapture.WcSet.Model;
 
 namespace WhiteCapture.WcSet.View

@@ -1,6 +1,5 @@
 using WhiteCapture.Common;
 using static WhiteCapture.Common.ComInit;
-using WhiteCapture.WcSet.ViewModel;
 
 namespace WhiteCapture.WcSet.ViewModel
 {

@@ -1,5 +1,4 @@
 using WhiteCapture.Common.ViewModel;
-using WhiteCapture.WcSet.ViewModel;
 
 namespace WhiteCapture.WcSet.ViewModel
 {
