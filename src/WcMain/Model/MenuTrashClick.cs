@@ -56,41 +56,13 @@ namespace WhiteCapture.WcMain.Model
                             {
                                 // 年で削除
                                 TblCapture model = new TblCapture();
-                                WcDtTbl wcDtTbl = model.Query_GetDeleteYear(year);
-
-                                MsgDelete msgDlgDelete = new MsgDelete(view);
-                                msgDlgDelete.Show();
-                                msgDlgDelete.SetTotalCount(wcDtTbl.Rows.Count.ToString());
-
-                                try
-                                {
-                                    for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
-                                    {
-                                        msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
-                                        string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
-                                        model.Query_DeleteSingle(captureId);
-                                        string imgPath = ComFnc.MakeImgPath(captureId);
-                                        if (File.Exists(imgPath) == true)
-                                        {
-                                            File.Delete(imgPath);
-                                        }
-                                        DeleteTxtSingle(captureId);
-                                    }
-                                }
-                                finally
-                                {
-                                    msgDlgDelete.Close();
-                                }
-
+                                DeleteListWithProgress(model, model.Query_GetDeleteYear(year));
                             }).ContinueWith((task) =>
                             {
                                 ComFnc.CrossThread(view, () =>
                                 {
                                     // 削除中にエラーが起きた時
-                                    if (task.IsFaulted)
-                                    {
-                                        CenterMsgBox.Show(view, "削除できませんでした。\n" + task.Exception.InnerException.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    }
+                                    ShowDeleteError(task);
 
                                     dgvYear.DataLoad();
 
@@ -138,41 +110,13 @@ namespace WhiteCapture.WcMain.Model
                             {
                                 // 月で削除
                                 TblCapture model = new TblCapture();
-                                WcDtTbl wcDtTbl = model.Query_GetDeleteMonth(year, month);
-
-                                MsgDelete msgDlgDelete = new MsgDelete(view);
-                                msgDlgDelete.Show();
-                                msgDlgDelete.SetTotalCount(wcDtTbl.Rows.Count.ToString());
-
-                                try
-                                {
-                                    for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
-                                    {
-                                        msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
-                                        string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
-                                        model.Query_DeleteSingle(captureId);
-                                        string imgPath = ComFnc.MakeImgPath(captureId);
-                                        if (File.Exists(imgPath) == true)
-                                        {
-                                            File.Delete(imgPath);
-                                        }
-                                        DeleteTxtSingle(captureId);
-                                    }
-                                }
-                                finally
-                                {
-                                    msgDlgDelete.Close();
-                                }
-
+                                DeleteListWithProgress(model, model.Query_GetDeleteMonth(year, month));
                             }).ContinueWith((task) =>
                             {
                                 ComFnc.CrossThread(view, () =>
                                 {
                                     // 削除中にエラーが起きた時
-                                    if (task.IsFaulted)
-                                    {
-                                        CenterMsgBox.Show(view, "削除できませんでした。\n" + task.Exception.InnerException.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    }
+                                    ShowDeleteError(task);
 
                                     dgvMonth.DataLoad(year, month, true);
 
@@ -221,41 +165,13 @@ namespace WhiteCapture.WcMain.Model
                             {
                                 // 日で削除
                                 TblCapture model = new TblCapture();
-                                WcDtTbl wcDtTbl = model.Query_GetDeleteDay(year, month, day);
-
-                                MsgDelete msgDlgDelete = new MsgDelete(view);
-                                msgDlgDelete.Show();
-                                msgDlgDelete.SetTotalCount(wcDtTbl.Rows.Count.ToString());
-
-                                try
-                                {
-                                    for (int rCnt = 0; rCnt < wcDtTbl.Rows.Count; rCnt++)
-                                    {
-                                        msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
-                                        string captureId = wcDtTbl.GetValStr(rCnt, "CaptureID");
-                                        model.Query_DeleteSingle(captureId);
-                                        string imgPath = ComFnc.MakeImgPath(captureId);
-                                        if (File.Exists(imgPath) == true)
-                                        {
-                                            File.Delete(imgPath);
-                                        }
-                                        DeleteTxtSingle(captureId);
-                                    }
-                                }
-                                finally
-                                {
-                                    msgDlgDelete.Close();
-                                }
-
+                                DeleteListWithProgress(model, model.Query_GetDeleteDay(year, month, day));
                             }).ContinueWith((task) =>
                             {
                                 ComFnc.CrossThread(view, () =>
                                 {
                                     // 削除中にエラーが起きた時
-                                    if (task.IsFaulted)
-                                    {
-                                        CenterMsgBox.Show(view, "削除できませんでした。\n" + task.Exception.InnerException.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    }
+                                    ShowDeleteError(task);
 
                                     dgvDay.DataLoad(year, month, -1, true);
 
@@ -297,7 +213,6 @@ namespace WhiteCapture.WcMain.Model
                         DtGdVwToday dgvToday;
                         string captureId;
                         int year, month, day;
-                        string imgPath;
 
                         if (ComInit.GetDispDeleteMsg() == true)
                         {
@@ -316,11 +231,7 @@ namespace WhiteCapture.WcMain.Model
                                 new TblCapture().Query_DeleteSingle(captureId);
 
                                 // 画像削除
-                                imgPath = ComFnc.MakeImgPath(captureId);
-                                if (File.Exists(imgPath) == true)
-                                {
-                                    File.Delete(imgPath);
-                                }
+                                DeleteImgSingle(captureId);
                                 DeleteTxtSingle(captureId);
 
                                 // 一覧更新
@@ -366,11 +277,7 @@ namespace WhiteCapture.WcMain.Model
                             new TblCapture().Query_DeleteSingle(captureId);
 
                             // 画像削除
-                            imgPath = ComFnc.MakeImgPath(captureId);
-                            if (File.Exists(imgPath) == true)
-                            {
-                                File.Delete(imgPath);
-                            }
+                            DeleteImgSingle(captureId);
                             DeleteTxtSingle(captureId);
 
                             // 一覧更新
@@ -520,6 +427,46 @@ namespace WhiteCapture.WcMain.Model
                         }
                     }
                     break;
+            }
+        }
+
+        /// <summary>
+        /// 一覧のキャプチャを一件ずつ削除し、削除中の件数を表示する（削除タスクのスレッドから呼ぶ）
+        /// </summary>
+        /// <param name="pModel">キャプチャテーブル</param>
+        /// <param name="pWcDtTbl">削除するキャプチャIDの一覧</param>
+        private void DeleteListWithProgress(TblCapture pModel, WcDtTbl pWcDtTbl)
+        {
+            MsgDelete msgDlgDelete = new MsgDelete(view);
+            msgDlgDelete.Show();
+            msgDlgDelete.SetTotalCount(pWcDtTbl.Rows.Count.ToString());
+
+            try
+            {
+                for (int rCnt = 0; rCnt < pWcDtTbl.Rows.Count; rCnt++)
+                {
+                    msgDlgDelete.SetDeletingCount((rCnt + 1).ToString());
+                    string captureId = pWcDtTbl.GetValStr(rCnt, "CaptureID");
+                    pModel.Query_DeleteSingle(captureId);
+                    DeleteImgSingle(captureId);
+                    DeleteTxtSingle(captureId);
+                }
+            }
+            finally
+            {
+                msgDlgDelete.Close();
+            }
+        }
+
+        /// <summary>
+        /// 削除中にエラーが起きた時はエラーを表示する
+        /// </summary>
+        /// <param name="pTask">削除タスク</param>
+        private void ShowDeleteError(Task pTask)
+        {
+            if (pTask.IsFaulted)
+            {
+                CenterMsgBox.Show(view, "削除できませんでした。\n" + pTask.Exception.InnerException.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
