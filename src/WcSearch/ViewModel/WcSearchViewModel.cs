@@ -465,9 +465,7 @@ namespace WhiteCapture.WcSearch.ViewModel
             string lStartYear = mComboBoxStartYear.GetSelectedValue();
             string lStartMonth = mComboBoxStartMonth.GetSelectedValue();
             string lStartDay = mComboBoxStartDay.GetSelectedValue();
-            // その月にない日（2月31日など）は月末日にする
-            int lYear = int.Parse(lStartYear), lMonth = int.Parse(lStartMonth);
-            return new DateTime(lYear, lMonth, Math.Min(int.Parse(lStartDay), DateTime.DaysInMonth(lYear, lMonth)));
+            return MakeSearchKeyDate(lStartYear, lStartMonth, lStartDay);
 
         }
         public DateTime GetSearchKeyEnd()
@@ -475,8 +473,14 @@ namespace WhiteCapture.WcSearch.ViewModel
             string lEndYear = mComboBoxEndYear.GetSelectedValue();
             string lEndMonth = mComboBoxEndMonth.GetSelectedValue();
             string lEndDay = mComboBoxEndDay.GetSelectedValue();
-            int lYear = int.Parse(lEndYear), lMonth = int.Parse(lEndMonth);
-            return new DateTime(lYear, lMonth, Math.Min(int.Parse(lEndDay), DateTime.DaysInMonth(lYear, lMonth)));
+            return MakeSearchKeyDate(lEndYear, lEndMonth, lEndDay);
+        }
+
+        // その月にない日（2月31日など）は月末日にする
+        private static DateTime MakeSearchKeyDate(string pYear, string pMonth, string pDay)
+        {
+            int lYear = int.Parse(pYear), lMonth = int.Parse(pMonth);
+            return new DateTime(lYear, lMonth, Math.Min(int.Parse(pDay), DateTime.DaysInMonth(lYear, lMonth)));
         }
         #endregion
     }
