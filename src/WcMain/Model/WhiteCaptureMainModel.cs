@@ -173,17 +173,8 @@ namespace WhiteCapture.WcMain.Model
 				mPicManSqua.DispImage( true );
 
 				//	次のページに戻れるようにしておく
-				ComGlobal.BackInfo	bakInf		= new ComGlobal.BackInfo();
+				ComGlobal.BackInfo	bakInf		= NewBackInfo();
 
-				bakInf.BeforeStatus		= ComInit.GetMainListStatus();
-				bakInf.MainSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwMain );
-				bakInf.MainFirstDispRowIndex	= mDtgdvwMain.FirstDisplayedScrollingRowIndex;
-				bakInf.SubSelRowIndex		= ComVmFnc.DtgdvwSelectedRowIndex( mDtgdvwSub );
-				bakInf.SubFirstDispRowIndex	= mDtgdvwSub.FirstDisplayedScrollingRowIndex;
-				bakInf.FocusMain			= mDtgdvwMain.Focused;
-				bakInf.WinWidth			= mMainViewMan.GetWidth();
-				bakInf.WinHeight			= mMainViewMan.GetHeight();
-				bakInf.SplitDist			= view.splitContainer.SplitterDistance;
 				bakInf.MainYear			= -1;
 				bakInf.MainMonth			= -1;
 				bakInf.MainDay				= -1;
@@ -664,9 +655,9 @@ namespace WhiteCapture.WcMain.Model
 			ComVmFnc.SetDtgdvwSelectedRow( view.dataGridViewMain, mBakInf.MainSelRowIndex );
 			ComVmFnc.SetDtgdvwSelectedRow( view.dataGridViewSub, mBakInf.SubSelRowIndex );
 		}
-		private	void	DoubleClickDtGdVwMainExec()
+		//	今の一覧と画面の状態を戻る情報にする
+		private	ComGlobal.BackInfo	NewBackInfo()
 		{
-			//	次のページに戻れるようにしておく
 			ComGlobal.BackInfo	bakInf		= new ComGlobal.BackInfo();
 
 			bakInf.BeforeStatus		= ComInit.GetMainListStatus();
@@ -678,6 +669,13 @@ namespace WhiteCapture.WcMain.Model
 			bakInf.WinWidth			= mMainViewMan.GetWidth();
 			bakInf.WinHeight			= mMainViewMan.GetHeight();
 			bakInf.SplitDist			= view.splitContainer.SplitterDistance;
+
+			return	bakInf;
+		}
+		private	void	DoubleClickDtGdVwMainExec()
+		{
+			//	次のページに戻れるようにしておく
+			ComGlobal.BackInfo	bakInf		= NewBackInfo();
 
 			ComInit.enuListStatus	preStatus = ComInit.GetMainListStatus();
 
